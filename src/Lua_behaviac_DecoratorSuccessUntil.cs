@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+using SLua;
+using Object = System.Object;
+using UnityEngine.Scripting;
+
+[Preserve]
+public class Lua_behaviac_DecoratorSuccessUntil : LuaObject {
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int constructor(IntPtr l) {
+        try {
+            behaviac.DecoratorSuccessUntil o=new behaviac.DecoratorSuccessUntil();
+            pushValue(l,true);
+            pushValue(l,o);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    static LuaCSFunction s_IsValid=new LuaCSFunction(IsValid);
+
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int IsValid(IntPtr l) {
+        try {
+            behaviac.DecoratorSuccessUntil self=(behaviac.DecoratorSuccessUntil)checkSelf(l);
+            behaviac.Agent a1;
+            checkType(l,2,out a1);
+            behaviac.BehaviorTask a2;
+            checkType(l,3,out a2);
+            System.Boolean ret=self.IsValid(a1,a2);
+            pushValue(l,true);
+            pushValue(l,ret);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [Preserve]
+    static public void reg(IntPtr l) {
+        getTypeTable(l,"behaviac.DecoratorSuccessUntil");
+        addMember(l,s_IsValid);
+        createTypeMetatable(l,constructor, typeof(behaviac.DecoratorSuccessUntil),typeof(behaviac.DecoratorCount));
+    }
+}
