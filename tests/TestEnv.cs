@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using WelreNor;
+
+/// <summary>Shared test setup: a fresh engine scene with the coroutine host the start component would provide, temp paths, a local HTTP server.</summary>
+static class TestEnv
+{
+    class Host : MonoBehaviour { }
+
+    public static string RepoRoot
+    {
+        get
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "WelreNor.slnx"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+    }
+
+    /// <summary>Resets the engine, points AppInterface at a host object and the app paths at a new temp folder holding the shipped StreamingAssets.</summary>
+    public static string Start()
+    {
+        EngineLoop.Reset();
+        var host = new GameObject("host").AddComponent<Host>();
+        AppInterface.StartCoroutine = host.StartCoroutine;
+        AppInterface.StopCoroutine = host.StopCoroutine;
+        AppInterface.AddComponent = host.gameObject.AddComponent;
+        string dir = Path.Combine(Path.GetTempPath(), "welrenor-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "persistent"));
+        Application.dataPath = Path.Combine(RepoRoot, "src");
+        Application.streamingAssetsPath = Path.Combine(RepoRoot, "src", "StreamingAssets");
+        Application.persistentDataPath = Path.Combine(dir, "persistent");
+        return dir;
+    }
+
+    /// <summary>Runs frames until the condition holds (false after the timeout).</summary>
+    public static bool RunUntil(Func<bool> done, int timeoutMs = 10000)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done())
+        {
+            if (clock.ElapsedMilliseconds > timeoutMs) return false;
+            EngineLoop.Frame();
+            Thread.Sleep(2);
+        }
+        return true;
+    }
+
+    public static int FreePort()
+    {
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    /// <summary>Serves the files of a folder on 127.0.0.1 until disposed; each request's path and query is recorded.</summary>
+    public sealed class FileServer : IDisposable
+    {
+        readonly HttpListener mListener = new HttpListener();
+        public readonly string Root;
+        public readonly string Url;
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
+
+        public FileServer(string root)
+        {
+            Root = root;
+            Url = "http://127.0.0.1:" + FreePort() + "/";
+            mListener.Prefixes.Add(Url);
+            mListener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        void Serve()
+        {
+            while (mListener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = mListener.GetContext(); } catch { return; }
+                Requests.Enqueue(ctx.Request.Url.PathAndQuery);
+                string path = Path.Combine(Root, Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath.TrimStart('/')));
+                if (File.Exists(path))
+                {
+                    byte[] body = File.ReadAllBytes(path);
+                    ctx.Response.ContentLength64 = body.Length;
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                }
+                else ctx.Response.StatusCode = 404;
+                ctx.Response.Close();
+            }
+        }
+
+        public void Dispose() { mListener.Stop(); }
+    }
+}
