@@ -68,6 +68,16 @@ public class MapColliderInfo
 
 [Serializable]
 [SLua.DoNotToLua]
+public class MapElementItem
+{
+    public Vector3 _position;
+    public Quaternion _rotation;
+    public Vector3 _scale;
+    public string _bundleName;
+    public string _assetName;
+}
+[Serializable]
+[SLua.DoNotToLua]
 public class MapElementInfo
 {
     public string _name;

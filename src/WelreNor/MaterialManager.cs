@@ -70,7 +70,10 @@ namespace WelreNor
                     return newMat;
                 }
             }
-            return UnityEngine.Object.Instantiate(matItem.material);
+            // The copy keeps the desc's name: FreeMaterial finds its pool by name.
+            Material mat = UnityEngine.Object.Instantiate(matItem.material);
+            mat.name = name;
+            return mat;
         }
 
         public void FreeMaterial(Material mat)

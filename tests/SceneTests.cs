@@ -1,0 +1,144 @@
+using System.Collections.Generic;
+using System.Reflection;
+using SLua;
+using UnityEngine;
+using WelreNor;
+using Xunit;
+
+public class SceneTests
+{
+    static void SetField(object o, string name, object value)
+    {
+        o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+    }
+
+    [Fact]
+    public void BillboardTakesItsCameraRotation()
+    {
+        EngineLoop.Reset();
+        var cam = new GameObject("cam").transform;
+        cam.rotation = Quaternion.Euler(30f, 45f, 0f);
+        var board = new GameObject("board").AddComponent<Billboard>();
+        board.FollowCameraTransform = cam;
+        EngineLoop.Frame();
+        Assert.Equal(cam.forward, board.transform.forward);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void FollowTargetKeepsItsOffsetFromTheTarget()
+    {
+        EngineLoop.Reset();
+        var target = new GameObject("target").transform;
+        var follower = new GameObject("follower").AddComponent<FollowTarget>();
+        follower.SetTarget(target);
+        follower.SetOffset(0f, 2f, 0f);
+        target.position = new Vector3(5f, 0f, 3f);
+        EngineLoop.Frame();
+        Assert.Equal(new Vector3(5f, 2f, 3f), follower.transform.position);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void FollowRotatorFacesBackAlongItsStepAndResetsAfterAJump()
+    {
+        EngineLoop.Reset();
+        var t = new GameObject("walker").AddComponent<FollowRotator>().transform;
+        t.position = new Vector3(0f, 0f, 1f);
+        EngineLoop.Frame();
+        Assert.Equal(new Vector3(0f, 0f, -1f), t.forward);
+        t.position = new Vector3(2f, 0f, 3f);
+        EngineLoop.Frame();
+        Assert.Equal(Vector3.forward, t.forward);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void CameraRenderInvertsCullingOnlyWhileItsScriptsRender()
+    {
+        EngineLoop.Reset();
+        var cam = new GameObject("cam", typeof(Camera), typeof(CameraInvestCull), typeof(PostEffector));
+        bool during = false;
+        cam.GetComponent<PostEffector>().SetOnPreRenderDelegate(() => during = GL.invertCulling);
+        EngineLoop.Frame();
+        Assert.True(during);
+        Assert.False(GL.invertCulling);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void MaterialManagerLendsRuledCopiesAndTakesThemBack()
+    {
+        Singleton<MaterialManager>.DestroyInstance();
+        var shader = new Shader { name = "Role/Flash" };
+        shader.properties.Add("_MainTex");
+        var flash = new Material(shader) { name = "flash" };
+        var desc = ScriptableObject.CreateInstance<MaterialDesc>();
+        SetField(desc, "mMaterialList", new List<MaterialDesc.MaterialItem> { new MaterialDesc.MaterialItem { material = flash, priority = 2, slot = 1 } });
+        var rules = ScriptableObject.CreateInstance<ShaderRuleDesc>();
+        var prop = new ShaderRuleDesc.ShaderProperty { propertyName = "_MainTex" };
+        SetField(rules, "mShaderRuleList", new List<ShaderRuleDesc.ShaderRuleItem> { new ShaderRuleDesc.ShaderRuleItem { shaderName = "Role/Flash", extendPropList = new List<ShaderRuleDesc.ShaderProperty> { prop } } });
+        var main = new Material(new Shader { name = "Role/Main" });
+        var skin = new Texture2D(4, 4);
+        main.mainTexture = skin;
+
+        MaterialManager mgr = MaterialManager.GetInstance();
+        mgr.Start(desc, rules);
+        int priority, slot;
+        Material mat = mgr.CreateMaterial("flash", out priority, out slot);
+        Assert.Equal((2, 1), (priority, slot));
+        Assert.NotSame(flash, mat);
+        mgr.ApplyRule(mat, main);
+        Assert.Same(skin, mat.mainTexture);
+
+        mgr.FreeMaterial(mat);
+        Assert.True(mat);
+        Assert.Null(mat.mainTexture);
+        Assert.Same(mat, mgr.CreateMaterial("flash", out priority, out slot));
+        Assert.Null(mgr.CreateMaterial("unknown", out priority, out slot));
+        Singleton<MaterialManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void ParticlePrefabDescHandsItsBundlesToLuaAsAList()
+    {
+        var desc = ScriptableObject.CreateInstance<ParticlePrefabDesc>();
+        desc.GetDependBundleList().Add("effect/fire.ab");
+        desc.GetDependBundleList().Add("shader/extra.ab");
+        var svr = new LuaSvr();
+        System.IntPtr l = svr.luaState.L;
+        LuaObject.getTypeTable(l, "ParticlePrefabDesc");
+        LuaObject.addMember(l, ParticlePrefabDesc.GetDependBundleList, true);
+        LuaObject.createTypeMetatable(l, null, typeof(ParticlePrefabDesc));
+        var f = (LuaFunction)svr.luaState.doString("return function(d) return table.concat(d:GetDependBundleList(), ',') end");
+        Assert.Equal("effect/fire.ab,shader/extra.ab", f.call(desc));
+        svr.luaState.Dispose();
+    }
+
+    [Fact]
+    public void RenderSettingsUtilityAppliesAMapsFogAndAmbient()
+    {
+        var s = new MapRenderSettings { _fog = true, _fogMode = FogMode.Linear, _fogColor = new Color(0.1f, 0.2f, 0.3f, 1f), _fogDensity = 0.05f, _fogStartDistance = 10f, _fogEndDistance = 80f };
+        RenderSettingsUtility.SetFogEnable(s._fog);
+        RenderSettingsUtility.SetFogMode(s._fogMode);
+        RenderSettingsUtility.SetFogColor(s._fogColor.r, s._fogColor.g, s._fogColor.b, s._fogColor.a);
+        RenderSettingsUtility.SetFogDensity(s._fogDensity);
+        RenderSettingsUtility.SetFogDistance(s._fogStartDistance, s._fogEndDistance);
+        RenderSettingsUtility.SetAmbientLightColor(1f, 1f, 1f, 1f);
+        Assert.True(RenderSettings.fog);
+        Assert.Equal(FogMode.Linear, RenderSettings.fogMode);
+        Assert.Equal(s._fogColor, RenderSettings.fogColor);
+        Assert.Equal(Color.white, RenderSettings.ambientLight);
+        Assert.Equal((0.05f, 10f, 80f), (RenderSettings.fogDensity, RenderSettings.fogStartDistance, RenderSettings.fogEndDistance));
+    }
+
+    [Fact]
+    public void FPSMonitorShowsTheFramesItCountedOverASecond()
+    {
+        EngineLoop.Reset();
+        new GameObject("fps").AddComponent<FPSMonitor>();
+        for (int i = 0; i < 61; i++) EngineLoop.Frame(1f / 60f);
+        Assert.Contains("Label: FPS: 60", GUI.lines);
+        EngineLoop.Reset();
+    }
+}
