@@ -1,0 +1,25 @@
+using System;
+using SLua;
+
+[UnityEngine.Scripting.Preserve]
+public class Lua_DG_Tweening_Plugins_Options_ColorOptions : LuaObject {
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[UnityEngine.Scripting.Preserve]
+	static public int constructor(IntPtr l) {
+		try {
+			DG.Tweening.Plugins.Options.ColorOptions o;
+			o=new DG.Tweening.Plugins.Options.ColorOptions();
+			pushValue(l,true);
+			pushValue(l,o);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[UnityEngine.Scripting.Preserve]
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"DG.Tweening.Plugins.Options.ColorOptions");
+		createTypeMetatable(l,constructor, typeof(DG.Tweening.Plugins.Options.ColorOptions),typeof(System.ValueType));
+	}
+}
