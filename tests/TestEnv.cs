@@ -50,6 +50,15 @@ static class TestEnv
         return true;
     }
 
+    /// <summary>Writes a bundle in the engine stand-in's format: a zip whose entries are the assets by name.</summary>
+    public static void WriteBundle(string path, params (string name, byte[] data)[] assets)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+            foreach (var a in assets)
+                using (var s = zip.CreateEntry(a.name).Open()) s.Write(a.data, 0, a.data.Length);
+    }
+
     public static int FreePort()
     {
         var l = new TcpListener(IPAddress.Loopback, 0);

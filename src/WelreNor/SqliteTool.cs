@@ -64,6 +64,26 @@ namespace WelreNor
             return mDbReader;
         }
 
+        /// <summary>
+        /// Runs a command whose values are bound as the parameters @p0, @p1, ... rather than written into the SQL.
+        /// </summary>
+        public bool ExecuteCmd(string sqlQuery, params object[] values)
+        {
+            mDbCommand.CommandText = sqlQuery;
+            for (int i = 0; i < values.Length; i++)
+            {
+                mDbCommand.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            try
+            {
+                return mDbCommand.ExecuteNonQuery() >= 0;
+            }
+            finally
+            {
+                mDbCommand.Parameters.Clear();
+            }
+        }
+
         public bool ExecuteCmd(string sqlQuery)
         {
             mDbCommand.CommandText = sqlQuery;
