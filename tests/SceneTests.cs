@@ -141,4 +141,53 @@ public class SceneTests
         Assert.Contains("Label: FPS: 60", GUI.lines);
         EngineLoop.Reset();
     }
+
+    [Fact]
+    public void LoggerInFileModeWritesOnlyLinesAtOrAboveItsLevel()
+    {
+        TestEnv.Start();
+        GameConfig.Init();
+        GameConfig.SetClientConfig("LogMode", "3");
+        GameConfig.SetClientConfig("LogLevel", "2");
+        new GameObject("log").AddComponent<Logger>();
+        EngineLoop.Frame();
+        Debug.Log("plain line");
+        Debug.LogWarning("warning line");
+        Debug.LogError("error line");
+        EngineLoop.Frame();
+        string text = System.IO.File.ReadAllText(System.IO.Path.Combine(Application.persistentDataPath, "outLog.txt"));
+        Assert.DoesNotContain("plain line", text);
+        Assert.Contains("warning line", text);
+        Assert.Contains("error line", text);
+        GameConfig.Init();
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void FontCacheWarmsTheDefaultFontWithTheShippedCharactersAtEachSize()
+    {
+        TestEnv.Start();
+        var font = new Font();
+        GameConfig.DefaultFont = font;
+        new GameObject("fonts").AddComponent<FontCache>();
+        string chars = System.IO.File.ReadAllText(System.IO.Path.Combine(Application.streamingAssetsPath, "fonttext.txt"));
+        Assert.True(TestEnv.RunUntil(() => font.requested.Count == chars.Length * 4));
+        Assert.Contains("A|18|Normal", font.requested);
+        Assert.Contains("~|24|Normal", font.requested);
+        GameConfig.DefaultFont = null;
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void EffInfoListNamesEachEffectFolderFromTheResourcesRootSkippingAtlasAndMesh()
+    {
+        string dir = TestEnv.Start();
+        Application.dataPath = dir;
+        foreach (string d in new[] { "fire/big", "ui_atlas/icons", "mesh/rock" })
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "_Resources/effect", d));
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "StreamingAssets"));
+        ParticleTestTool.CreateEffInfoList();
+        Assert.Equal(new[] { "effect/fire/big" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(dir, "StreamingAssets/effInfoList.txt")));
+        Assert.Equal(new[] { "effect/fire/big" }, ParticleTestTool.effPathArr);
+    }
 }

@@ -46,9 +46,9 @@ namespace WelreNor
 
         public static void DelFile()
         {
-            // Resolves to the project's Assets folder with backslash separators, and
+            // Resolves to the project's Assets folder with the platform's separators, and
             // "effInfoList.xls" is appended to it with no separator added.
-            string path = Application.dataPath.Replace("/", "\\");
+            string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
             string path2 = path + "effInfoList.xls";
             if (File.Exists(path2))
             {
@@ -58,7 +58,7 @@ namespace WelreNor
 
         public static void WriteFile(string text)
         {
-            string path = Application.dataPath.Replace("/", "\\");
+            string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
             string path2 = path + "effInfoList.xls";
             File.WriteAllText(path2, text);
         }
@@ -71,7 +71,7 @@ namespace WelreNor
         public static void CreateEffInfoList()
         {
             string path = "StreamingAssets/";
-            string text = Path.Combine(Application.dataPath, path).Replace("/", "\\");
+            string text = Path.Combine(Application.dataPath, path).Replace('/', Path.DirectorySeparatorChar);
             Debug.Log(text);
             string path2 = text + "effInfoList.txt";
             // Deleting first means the list never keeps entries from an earlier run.
@@ -81,10 +81,10 @@ namespace WelreNor
             }
             List<string> list = new List<string>();
             string path3 = "_Resources/effect/";
-            string path4 = Path.Combine(Application.dataPath, path3).Replace("/", "\\");
+            string path4 = Path.Combine(Application.dataPath, path3).Replace('/', Path.DirectorySeparatorChar);
             string[] directories = Directory.GetDirectories(path4);
-            string path5 = Application.dataPath.Replace("/", "\\");
-            string str = path5 + "\\Resources\\";
+            string path5 = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
+            string str = path5 + Path.DirectorySeparatorChar + "_Resources" + Path.DirectorySeparatorChar;
             // Directory.GetDirectories does not guarantee any order, so line order can differ
             // between machines.
             foreach (string text2 in directories)
