@@ -11,6 +11,10 @@ namespace WelreNor
         /// </summary>
         public static bool ParseJson(byte[] data, ref Dictionary<string, string> result)
         {
+            if (result == null)
+            {
+                result = new Dictionary<string, string>();
+            }
             try
             {
                 using (JsonDocument doc = JsonDocument.Parse(data))
