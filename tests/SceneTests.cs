@@ -190,4 +190,71 @@ public class SceneTests
         Assert.Equal(new[] { "effect/fire/big" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(dir, "StreamingAssets/effInfoList.txt")));
         Assert.Equal(new[] { "effect/fire/big" }, ParticleTestTool.effPathArr);
     }
+
+    [Fact]
+    public void MaterialControllerLaysARuledMaterialOverTheMainOneAndTweensItsColour()
+    {
+        EngineLoop.Reset();
+        Singleton<MaterialManager>.DestroyInstance();
+        var shader = new Shader { name = "Role/Flash" };
+        shader.properties.Add("_MainTex");
+        var desc = ScriptableObject.CreateInstance<MaterialDesc>();
+        SetField(desc, "mMaterialList", new List<MaterialDesc.MaterialItem> { new MaterialDesc.MaterialItem { material = new Material(shader) { name = "flash" }, priority = 2, slot = 1 } });
+        var rules = ScriptableObject.CreateInstance<ShaderRuleDesc>();
+        SetField(rules, "mShaderRuleList", new List<ShaderRuleDesc.ShaderRuleItem> { new ShaderRuleDesc.ShaderRuleItem { shaderName = "Role/Flash", extendPropList = new List<ShaderRuleDesc.ShaderProperty> { new ShaderRuleDesc.ShaderProperty { propertyName = "_MainTex" } } } });
+        MaterialManager.GetInstance().Start(desc, rules);
+        var skin = new Texture2D(4, 4);
+        var renderer = new GameObject("role", typeof(MeshRenderer)).GetComponent<Renderer>();
+        renderer.sharedMaterials = new[] { new Material(new Shader { name = "Role/Main" }) { mainTexture = skin } };
+        var ctrl = renderer.gameObject.AddComponent<MaterialController>();
+
+        ctrl.SetCommonMaterial("flash", true);
+        Material flash = renderer.sharedMaterials[1];
+        Assert.Same(skin, flash.mainTexture);
+        int id = Shader.PropertyToID("_FlashColor");
+        ctrl.DoCommonMaterialColor("flash", id, 0.5f, 1f, 1f, 1f, 1f, 0f, 0f, 0f, 1f);
+        EngineLoop.Frame(0.25f);
+        Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 1f), flash.GetColor(id));
+        EngineLoop.Frame(0.25f);
+        Assert.Equal(new Color(0f, 0f, 0f, 1f), flash.GetColor(id));
+        ctrl.SetCommonMaterial("flash", false);
+        Assert.Single(renderer.sharedMaterials);
+        EngineLoop.Reset();
+        Singleton<MaterialManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void DepthCameraHelperRendersItsDepthMapFromBehindTheLightEachUpdate()
+    {
+        string dir = TestEnv.Start();
+        TestEnv.WriteBundle(System.IO.Path.Combine(dir, "StreamingAssets", "shader", "extra.ab"), ("shader_desc", new byte[0]));
+        Application.streamingAssetsPath = System.IO.Path.Combine(dir, "StreamingAssets");
+        Singleton<AssetPathCache>.DestroyInstance();
+        Singleton<AssetManager>.DestroyInstance();
+        var depthShader = new Shader { name = "Shader/Shadow-Depth" };
+        SetField(AssetManager.GetInstance().GetShaderDesc("shader/extra.ab", "shader_desc"), "mShaderList", new List<Shader> { depthShader });
+        var light = new GameObject("light", typeof(Light)).GetComponent<Light>();
+        light.transform.localRotation = Quaternion.Euler(90f, 0f, 0f);
+        var target = new GameObject("hero");
+        target.transform.position = new Vector3(3f, 0f, 4f);
+        var go = new GameObject("depth", typeof(Camera), typeof(PostEffector), typeof(DepthCameraHelper));
+        Camera cam = go.GetComponent<Camera>();
+        cam.enabled = false;
+        int renders = 0;
+        go.GetComponent<PostEffector>().SetOnPreRenderDelegate(() => renders++);
+        var helper = go.GetComponent<DepthCameraHelper>();
+        helper.SetLight(light);
+        helper.SetFollowObj(target);
+
+        EngineLoop.Frame();
+        EngineLoop.Frame();
+        Assert.Equal(2, renders);
+        Assert.Equal(new Vector3(3f, 10f, 4f), go.transform.position);
+        Assert.Equal((1024, RenderTextureFormat.R8), (cam.targetTexture.width, cam.targetTexture.format));
+        Assert.Same(depthShader, cam.replacementShader);
+        var globals = (Dictionary<string, object>)typeof(Shader).GetField("s_Globals", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        Assert.Same(cam.targetTexture, globals["ShadowDepthTexture"]);
+        Singleton<AssetManager>.DestroyInstance();
+        EngineLoop.Reset();
+    }
 }
