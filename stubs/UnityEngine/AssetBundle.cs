@@ -1,11 +1,15 @@
-// Stand-in for the Unity engine (UnityEngine.dll): AssetBundle over a plain file format. A bundle file is a zip
-// archive whose entries are the bundle's assets, each named by its asset name. A TextAsset's bytes are the entry's
-// bytes; a Texture2D or Sprite reads its size from a PNG entry; any other asset type is a blank placeholder object
-// named by the entry (art, sounds, fonts, prefabs and described objects are not reproduced).
+// Stand-in for the Unity engine (UnityEngine.dll): AssetBundle over a plain file format. A bundle is a zip archive,
+// or a folder, whose entries (files) are the bundle's assets, each named by its asset name. A TextAsset's bytes are
+// the entry's bytes; a Texture2D or Sprite reads its size from a PNG entry. An entry holding a JSON object describes
+// a serialized object as the engine's serializer would restore it: a ScriptableObject's fields by name, or a prefab
+// ({"name", "active", "components": [{"type", members...}], "children": [...]}); a string "@name" refers to another
+// asset of the bundle. Any other asset is a blank placeholder object named by the entry (art, sounds and fonts are
+// not reproduced).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -17,6 +21,13 @@ namespace UnityEngine
 
         static AssetBundle Read(string path)
         {
+            if (Directory.Exists(path))
+            {
+                AssetBundle dir = new AssetBundle { name = Path.GetFileName(path) };
+                foreach (string f in Directory.GetFiles(path, "*", SearchOption.AllDirectories))
+                    dir.m_Entries[Path.GetRelativePath(path, f).Replace('\\', '/')] = File.ReadAllBytes(f);
+                return dir;
+            }
             if (!File.Exists(path)) return null;
             try
             {
@@ -69,6 +80,12 @@ namespace UnityEngine
             if (m_Loaded.TryGetValue(name + "|" + type.FullName, out o)) return o;
             o = Make(name, type, data);
             if (o != null) m_Loaded[name + "|" + type.FullName] = o;
+            if (o != null && type != typeof(TextAsset) && data.Length > 0 && data[0] == (byte)'{')
+                using (JsonDocument doc = JsonDocument.Parse(data))
+                {
+                    if (o is GameObject) BuildPrefab((GameObject)o, doc.RootElement);
+                    else Fill(o, doc.RootElement);
+                }
             return o;
         }
 
@@ -89,15 +106,78 @@ namespace UnityEngine
                 o = Sprite.Create(t, new Rect(0, 0, t.width, t.height), new Vector2(0.5f, 0.5f));
             }
             else if (type == typeof(Material)) o = new Material(Shader.Find(name));
-            else if (type == typeof(GameObject))
-            {
-                GameObject go = new GameObject(name);
-                EngineLoop.Unregister(go);
-                o = go;
-            }
+            else if (type == typeof(GameObject)) o = new GameObject(name) { m_IsAsset = true };
             else if (type.GetConstructor(Type.EmptyTypes) != null) o = (Object)Activator.CreateInstance(type);
             else return null;
             o.name = name;
+            return o;
+        }
+
+        void BuildPrefab(GameObject go, JsonElement e)
+        {
+            JsonElement v;
+            if (e.TryGetProperty("name", out v)) go.name = v.GetString();
+            if (e.TryGetProperty("components", out v))
+                foreach (JsonElement c in v.EnumerateArray())
+                {
+                    Type t = FindType(c.GetProperty("type").GetString());
+                    Component comp = go.GetComponent(t) ?? go.AddComponent(t);
+                    Fill(comp, c);
+                }
+            if (e.TryGetProperty("children", out v))
+                foreach (JsonElement c in v.EnumerateArray())
+                {
+                    GameObject child = new GameObject("GameObject");
+                    child.transform.SetParent(go.transform, false);
+                    BuildPrefab(child, c);
+                }
+            if (e.TryGetProperty("active", out v)) go.SetActive(v.GetBoolean());
+        }
+
+        static Type FindType(string fullName)
+        {
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(fullName);
+                if (t != null) return t;
+            }
+            throw new ArgumentException("Unknown type in bundle: " + fullName);
+        }
+
+        /// <summary>Sets the serialized fields (public, or marked SerializeField) and settable properties named in the JSON.</summary>
+        void Fill(object target, JsonElement e)
+        {
+            foreach (JsonProperty p in e.EnumerateObject())
+            {
+                if (p.Name == "type") continue;
+                System.Reflection.FieldInfo f = null;
+                for (Type t = target.GetType(); t != null && f == null; t = t.BaseType)
+                    f = t.GetField(p.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                if (f != null) { f.SetValue(target, Value(p.Value, f.FieldType)); continue; }
+                System.Reflection.PropertyInfo pi = target.GetType().GetProperty(p.Name);
+                if (pi != null && pi.CanWrite) pi.SetValue(target, Value(p.Value, pi.PropertyType));
+            }
+        }
+
+        object Value(JsonElement e, Type t)
+        {
+            if (e.ValueKind == JsonValueKind.Null) return null;
+            if (typeof(Object).IsAssignableFrom(t)) return LoadAsset(e.GetString().TrimStart('@'), t);
+            if (t == typeof(string)) return e.GetString();
+            if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
+            if (t.IsPrimitive) return Convert.ChangeType(e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.False ? (object)e.GetBoolean() : e.GetDouble(), t);
+            if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
+            {
+                Type et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
+                System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(et));
+                foreach (JsonElement x in e.EnumerateArray()) list.Add(Value(x, et));
+                if (!t.IsArray) return list;
+                Array arr = Array.CreateInstance(et, list.Count);
+                list.CopyTo(arr, 0);
+                return arr;
+            }
+            object o = Activator.CreateInstance(t, true);
+            Fill(o, e);
             return o;
         }
 

@@ -12,6 +12,8 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         Transform m_Transform;
         bool m_Active = true;
+        /// <summary>A prefab held by an asset bundle: never active in the scene, only copied by Instantiate.</summary>
+        internal bool m_IsAsset;
 
         public GameObject() : this("New Game Object") { }
 
@@ -38,7 +40,7 @@ namespace UnityEngine
             get
             {
                 for (Transform t = m_Transform; t != null; t = t.parent)
-                    if (!t.gameObject.m_Active) return false;
+                    if (!t.gameObject.m_Active || t.gameObject.m_IsAsset) return false;
                 return !m_Destroyed;
             }
         }
@@ -67,7 +69,6 @@ namespace UnityEngine
             }
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
-            c.name = name;
             m_Components.Add(c);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null) EngineLoop.Added(mb);
@@ -159,28 +160,40 @@ namespace UnityEngine
 
         internal override Object CloneInternal()
         {
+            Dictionary<Object, Object> map = new Dictionary<Object, Object>();
+            GameObject copy = CloneTree(map);
+            foreach (KeyValuePair<Object, Object> kv in map)
+                if (kv.Key is Component && !(kv.Key is Transform)) Component.CopyFields(kv.Key, kv.Value, map);
+            foreach (MonoBehaviour mb in copy.GetComponentsInChildren<MonoBehaviour>(true))
+                EngineLoop.Added(mb);
+            return copy;
+        }
+
+        /// <summary>Copies the hierarchy; map pairs each original object and component with its copy.</summary>
+        GameObject CloneTree(Dictionary<Object, Object> map)
+        {
             GameObject copy = new GameObject(name);
             copy.m_Active = m_Active;
             copy.tag = tag;
             copy.layer = layer;
             if (m_Transform is RectTransform) copy.AddComponent(typeof(RectTransform));
             m_Transform.CopyTo(copy.m_Transform);
+            map[this] = copy;
+            map[m_Transform] = copy.m_Transform;
             foreach (Component c in m_Components)
             {
                 if (c is Transform) continue;
                 Component cc = (Component)Activator.CreateInstance(c.GetType(), true);
-                Component.CopyFields(c, cc);
                 cc.m_GameObject = copy;
                 copy.m_Components.Add(cc);
+                map[c] = cc;
             }
             foreach (Transform child in m_Transform.m_Children)
             {
-                GameObject cg = (GameObject)child.gameObject.CloneInternal();
-                cg.name = child.gameObject.name;
-                cg.m_Transform.SetParent(copy.m_Transform, false);
+                GameObject cg = child.gameObject.CloneTree(map);
+                cg.m_Transform.m_Parent = copy.m_Transform;
+                copy.m_Transform.m_Children.Add(cg.m_Transform);
             }
-            foreach (Component cc in copy.m_Components.ToArray())
-                if (cc is MonoBehaviour) EngineLoop.Added((MonoBehaviour)cc);
             return copy;
         }
     }
@@ -219,11 +232,17 @@ namespace UnityEngine
         }
 
         /// <summary>Copies the serialized state of one component into another of the same type.</summary>
-        internal static void CopyFields(object from, object to)
+        internal static void CopyFields(object from, object to, Dictionary<Object, Object> map)
         {
             for (Type t = from.GetType(); t != null && t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly) f.SetValue(to, f.GetValue(from));
+                {
+                    if (f.IsInitOnly) continue;
+                    object v = f.GetValue(from);
+                    Object o = v as Object, mapped;
+                    if (!ReferenceEquals(o, null) && map.TryGetValue(o, out mapped)) v = mapped;
+                    f.SetValue(to, v);
+                }
         }
     }
 

@@ -11,7 +11,14 @@ namespace UnityEngine
         readonly int m_InstanceId = s_NextId++;
         internal bool m_Destroyed;
 
-        public string name { get; set; }
+        string m_Name;
+
+        /// <summary>A component's name is its GameObject's name.</summary>
+        public string name
+        {
+            get { Component c = this as Component; return c != null && c.m_GameObject != null ? c.m_GameObject.name : m_Name; }
+            set { Component c = this as Component; if (c != null && c.m_GameObject != null) c.m_GameObject.name = value; else m_Name = value; }
+        }
         public HideFlags hideFlags { get; set; }
 
         public int GetInstanceID() { return m_InstanceId; }
