@@ -57,7 +57,7 @@ namespace WelreNor
                 mManualResetEvent = new ManualResetEvent(mBackGroundHeartBeatEnable);
             if (mHeartBeatThread == null)
             {
-                mHeartBeatThread = new Thread(new ThreadStart(BackGroundHeartBeat));
+                mHeartBeatThread = new Thread(() => { try { BackGroundHeartBeat(); } catch (ThreadInterruptedException) { } });
                 mHeartBeatThread.IsBackground = true;
                 mHeartBeatThread.Start();
             }
@@ -87,7 +87,8 @@ namespace WelreNor
             }
             if (mHeartBeatThread != null)
             {
-                mHeartBeatThread.Abort();
+                mHeartBeatThread.Interrupt();
+                mHeartBeatThread.Join();
                 mHeartBeatThread = null;
             }
             if (mManualResetEvent != null)

@@ -110,6 +110,9 @@ table.insert(package.searchers, 2, function(name)
   if err then error(err, 2) end
   return '\n\tno file for ' .. name .. ' from the loader'
 end)
+-- SLua's Lua returns only the module from require; 5.4 adds the loader data as a second result.
+local req = require
+require = function(name) return (req(name)) end
 print = function(...)
   local t = {}
   for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
