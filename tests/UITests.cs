@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using SLua;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class UITests
+{
+    static RectTransform NewRect(string name, Transform parent, float width, float height)
+    {
+        RectTransform rt = (RectTransform)new GameObject(name, typeof(RectTransform)).transform;
+        rt.SetParent(parent, false);
+        rt.sizeDelta = new Vector2(width, height);
+        return rt;
+    }
+
+    static void Drag(GameObject target, float fromY, float toY)
+    {
+        PointerEventData e = new PointerEventData(null) { position = new Vector2(0, fromY) };
+        ExecuteEvents.Execute(target, e, ExecuteEvents.beginDragHandler);
+        e.position = new Vector2(0, toY);
+        ExecuteEvents.Execute(target, e, ExecuteEvents.dragHandler);
+        EngineLoop.Frame();
+    }
+
+    [Fact]
+    public void InfiniteScrollViewReusesItsCellsWhileScrolling()
+    {
+        EngineLoop.Reset();
+        RectTransform view = NewRect("list", null, 100, 500);
+        ScrollRect scroll = view.gameObject.AddComponent<ScrollRect>();
+        RectTransform viewport = NewRect("viewport", view, 0, 0);
+        viewport.anchorMin = Vector2.zero;
+        viewport.anchorMax = Vector2.one;
+        RectTransform content = NewRect("content", viewport, 100, 0);
+        content.gameObject.AddComponent<VerticalLayoutGroup>();
+        content.gameObject.AddComponent<ContentSizeFitter>().verticalFit = ContentSizeFitter.FitMode.PreferredSize;
+        scroll.content = content;
+        scroll.viewport = viewport;
+        InfiniteScrollView list = view.gameObject.AddComponent<InfiniteScrollView>();
+        List<string> calls = new List<string>();
+        for (int i = 0; i < 7; i++)
+        {
+            NewRect("cell" + i, content, 100, 100);
+            int cell = i;
+            list.RegiseterGameObjectIndexChange(index => calls.Add(cell + ":" + index));
+        }
+        list.Init();
+        list.SetMaxItemCount(100);
+        list.ResetSV();
+        Assert.Equal("0:1 1:2 2:3 3:4 4:5 5:6 6:7", string.Join(" ", calls));
+
+        calls.Clear();
+        Drag(view.gameObject, 0, 250);
+        Assert.Equal("0:8 1:9", string.Join(" ", calls));
+        Assert.Equal(7, content.childCount);
+        Assert.Equal("cell2", content.GetChild(0).gameObject.name);
+        Assert.Equal(900, content.rect.height);
+
+        calls.Clear();
+        Drag(view.gameObject, 250, 0);
+        Assert.Equal("1:2 0:1", string.Join(" ", calls));
+        Assert.Equal("cell0", content.GetChild(0).gameObject.name);
+    }
+
+    [Fact]
+    public void ChildFillRectStartsANewColumnAtTheParentsHeight()
+    {
+        EngineLoop.Reset();
+        RectTransform area = NewRect("area", null, 100, 110);
+        ChildFillRect fill = area.gameObject.AddComponent<ChildFillRect>();
+        for (int i = 0; i < 3; i++) NewRect("c" + i, area, 30, 40);
+        fill.FillAllChild();
+        Assert.Equal(new Vector2(25, 25), ((RectTransform)area.GetChild(0)).anchoredPosition);
+        Assert.Equal(new Vector2(25, 77), ((RectTransform)area.GetChild(1)).anchoredPosition);
+        Assert.Equal(new Vector2(77, 25), ((RectTransform)area.GetChild(2)).anchoredPosition);
+        Assert.Equal(new Vector2(112, 110), area.sizeDelta);
+    }
+
+    [Fact]
+    public void UIPosSorterOrdersChildrenByZ()
+    {
+        EngineLoop.Reset();
+        GameObject root = new GameObject("root");
+        root.AddComponent<UIPosSorter>();
+        foreach (float z in new[] { 3f, 1f, 2f })
+            new GameObject("z" + z).transform.SetParent(root.transform, false);
+        foreach (Transform child in root.transform)
+            child.localPosition = new Vector3(0, 0, float.Parse(child.gameObject.name.Substring(1)));
+        EngineLoop.Frame();
+        Assert.Equal(new[] { "z1", "z2", "z3" }, new[] { root.transform.GetChild(0).gameObject.name, root.transform.GetChild(1).gameObject.name, root.transform.GetChild(2).gameObject.name });
+    }
+
+    static T LuaDelegate<T>(LuaFunction f) { return (T)LuaObject.ChangeType(f, typeof(T)); }
+
+    [Fact]
+    public void TriggerListenersCallLuaWithTheEventPosition()
+    {
+        EngineLoop.Reset();
+        LuaSvr svr = new LuaSvr();
+        LuaFunction record = (LuaFunction)svr.luaState.doString("calls = {} return function(...) calls[#calls + 1] = table.concat({...}, ' ') end");
+        GameObject button = new GameObject("button", typeof(RectTransform));
+        EventTriggerListener touch = EventTriggerListener.Get(button.transform);
+        touch.onTouchDown = LuaDelegate<EventTriggerListener.EventPosDelegate>(record);
+        DragEventTriggerListener.Get(button.transform).onDrag = LuaDelegate<DragEventTriggerListener.EventPosDelegate>(record);
+        SubmitEventTriggerListener.Get(button.transform).onSubmit = LuaDelegate<SubmitEventTriggerListener.SubmitEventDelegate>(record);
+
+        PointerEventData e = new PointerEventData(null) { position = new Vector2(1.5f, 2.5f) };
+        ExecuteEvents.Execute(button, e, ExecuteEvents.pointerDownHandler);
+        e.position = new Vector2(3.5f, 4.5f);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.dragHandler);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.submitHandler);
+        touch.SetTouchEnable(false);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.pointerDownHandler);
+        Assert.Equal("1.5 2.5|3.5 4.5|", svr.luaState.doString("return table.concat(calls, '|')"));
+        svr.luaState.Dispose();
+    }
+
+    [Fact]
+    public void SingleClickWaitsOutTheDoubleClickInterval()
+    {
+        EngineLoop.Reset();
+        GameObject button = new GameObject("button");
+        EventTriggerListener listener = EventTriggerListener.Get(button.transform);
+        List<string> log = new List<string>();
+        listener.onClick = () => log.Add("click");
+        listener.onDoubleClick = () => log.Add("double");
+        PointerEventData e = new PointerEventData(null);
+        EngineLoop.Frame(1f);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.pointerClickHandler);
+        EngineLoop.Frame(0.1f);
+        Assert.Empty(log);
+        EngineLoop.Frame(0.15f);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.pointerClickHandler);
+        EngineLoop.Frame(0.1f);
+        ExecuteEvents.Execute(button, e, ExecuteEvents.pointerClickHandler);
+        EngineLoop.Frame(0.5f);
+        Assert.Equal(new[] { "click", "double" }, log);
+    }
+}
