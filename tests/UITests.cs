@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using SLua;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -137,5 +138,22 @@ public class UITests
         ExecuteEvents.Execute(button, e, ExecuteEvents.pointerClickHandler);
         EngineLoop.Frame(0.5f);
         Assert.Equal(new[] { "click", "double" }, log);
+    }
+
+    [Fact]
+    public void LuaFindsAtlasSpritesAndAlphaTexturesByName()
+    {
+        Texture2D main = new Texture2D(64, 64) { name = "icons" };
+        Sprite star = Sprite.Create(main, new Rect(0, 0, 16, 16), Vector2.zero);
+        star.name = "star";
+        UIAtlasDesc atlas = new UIAtlasDesc();
+        typeof(UIAtlasDesc).GetField("mSpriteList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(atlas, new List<Sprite> { star });
+        Texture2D alpha = new Texture2D(64, 64) { name = "icons_alpha" };
+        typeof(UIAtlasDesc).GetField("mTextureList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(atlas, new List<Texture2D> { main, alpha });
+        LuaSvr svr = new LuaSvr();
+        Lua_UIAtlasDesc.reg(svr.luaState.L);
+        LuaFunction find = (LuaFunction)svr.luaState.doString("return function(atlas) return atlas:GetSprite('star'), atlas:GetSprite('moon'), atlas:GetAlphaTexture('icons') end");
+        Assert.Equal(new object[] { star, null, alpha }, (object[])find.call(atlas));
+        svr.luaState.Dispose();
     }
 }

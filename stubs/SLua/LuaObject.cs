@@ -29,6 +29,7 @@ namespace SLua
         public static void pushValue(IntPtr l, string s) { LuaDLL.lua_pushstring(l, s); }
         public static void pushValue(IntPtr l, byte[] b) { if (b == null) LuaDLL.lua_pushnil(l); else LuaDLL.lua_pushbytes(l, b); }
         public static void pushValue(IntPtr l, object o) { pushVar(l, o); }
+        public static void pushValue(IntPtr l, UnityEngine.Object o) { pushVar(l, o == null ? null : (object)o); }
         public static void pushEnum(IntPtr l, int e) { LuaDLL.lua_pushinteger(l, e); }
 
         /// <summary>Pushes any C# value: numbers, strings and booleans as Lua values, tables and functions as themselves, other objects as userdata of their type.</summary>
