@@ -25,6 +25,10 @@ static class TestEnv
     public static string Start()
     {
         EngineLoop.Reset();
+        foreach (Type t in typeof(Singleton<>).Assembly.GetTypes())
+            for (Type b = t.BaseType; b != null; b = b.BaseType)
+                if (b.IsGenericType && b.GetGenericTypeDefinition() == typeof(Singleton<>))
+                    b.GetMethod("DestroyInstance").Invoke(null, null);
         var host = new GameObject("host").AddComponent<Host>();
         AppInterface.StartCoroutine = host.StartCoroutine;
         AppInterface.StopCoroutine = host.StopCoroutine;
@@ -76,10 +80,10 @@ static class TestEnv
         public readonly string Url;
         public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
-        public FileServer(string root)
+        public FileServer(string root, int port = 0)
         {
             Root = root;
-            Url = "http://127.0.0.1:" + FreePort() + "/";
+            Url = "http://127.0.0.1:" + (port == 0 ? FreePort() : port) + "/";
             mListener.Prefixes.Add(Url);
             mListener.Start();
             new Thread(Serve) { IsBackground = true }.Start();

@@ -74,6 +74,11 @@ namespace WelreNor
                     bg.SetSprite("ui/ui_initial.ab","bgx");
                 }
             }
+            else
+            {
+                // Without its layout the view stays closed; CreateLayout has logged why.
+                IsOpen = false;
+            }
         }
 
         public void CloseView()

@@ -127,7 +127,7 @@ namespace UnityEngine
             if (e.TryGetProperty("children", out v))
                 foreach (JsonElement c in v.EnumerateArray())
                 {
-                    GameObject child = new GameObject("GameObject");
+                    GameObject child = go.transform is RectTransform ? new GameObject("GameObject", typeof(RectTransform)) : new GameObject("GameObject");
                     child.transform.SetParent(go.transform, false);
                     BuildPrefab(child, c);
                 }

@@ -12,6 +12,8 @@ namespace UnityEngine
     {
         static Camera() { EngineLoop.Render += RenderAll; }
 
+        public Color backgroundColor { get; set; }
+
         static void RenderAll()
         {
             foreach (GameObject go in EngineLoop.AllGameObjects())

@@ -93,10 +93,11 @@ namespace UnityEngine
             gameObject.SendMessage("OnTransformParentChanged");
         }
 
-        /// <summary>Finds a descendant by a path of child names separated by '/'.</summary>
+        /// <summary>Finds a descendant by a path of child names separated by '/'; an empty path is the transform itself.</summary>
         public Transform Find(string path)
         {
             Transform t = this;
+            if (string.IsNullOrEmpty(path)) return t;
             foreach (string part in path.Split('/'))
             {
                 Transform next = null;

@@ -472,6 +472,8 @@ namespace UnityEngine.UI
         protected Image() { }
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetAllDirty(); } }
+        public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); } }
+        float m_FillAmount = 1f;
 
         public override Texture mainTexture
         {
