@@ -27,7 +27,7 @@ namespace WelreNor
         {
             if (Singleton<ResDownloadMgr>.Instance.IsCompareFileListFinish)
             {
-                if (Singleton<ResDownloadMgr>.Instance.IsGetFileListSuccess)
+                if (Singleton<ResDownloadMgr>.Instance.IsCompareFileListSuccess)
                 {
                     int allDownloadLen = Singleton<ResDownloadMgr>.Instance.GetDownloadLenByPriority(0);
                     Debug.Log("allDownloadLen:" + allDownloadLen);

@@ -106,6 +106,7 @@ namespace WelreNor
 			if (mResSaveThread == null)
 			{
 				mResSaveThread = new Thread(new ThreadStart(UpdateSaveRes));
+				mResSaveThread.IsBackground = true;
 				mResSaveThread.Start();
 			}
 
