@@ -24,10 +24,15 @@ public class StartupTests
             // No server yet: the request fails and the message box asks to retry.
             Assert.True(TestEnv.RunUntil(() => logs.Exists(l => l.StartsWith("MsgBox: "))));
             GameObject ok = GameObject.Find("ok_btn");
-            using (new TestEnv.FileServer(Path.Combine(TestEnv.RepoRoot, "stubs", "server"), port))
+            using (var server = new TestEnv.FileServer(Path.Combine(TestEnv.RepoRoot, "stubs", "server"), port))
             {
                 ok.GetComponent<ClickEventTriggerListener>().OnPointerClick(new PointerEventData(null));
                 Assert.True(TestEnv.RunUntil(() => logs.Contains("main.lua Update 1")));
+                // The server info request is signed: ticket is the MD5 of "channel=X&time=T" and the secret key.
+                string query = new System.Uri("http://h" + System.Linq.Enumerable.First(server.Requests, r => r.StartsWith("/server_info.json"))).Query;
+                var args = System.Web.HttpUtility.ParseQueryString(query);
+                Assert.Equal("local", args["channel"]);
+                Assert.Equal(GameTool.GetMD5("channel=local&time=" + args["time"] + GameTool.HttpSecretkey), args["ticket"]);
             }
             Assert.False(ok);
             string[] expected = { "InitialState Enter", "FirstEnterState Enter", "GetServerInfoState Enter", "CheckResState Enter",
@@ -43,6 +48,7 @@ public class StartupTests
 
             EngineLoop.Quit();
             Assert.Contains("main.lua OnQuit", logs);
+            Assert.Contains("WelreNor Destroy", logs);
         }
         finally
         {

@@ -43,6 +43,7 @@ namespace WelreNor
 
         void OnDestroy()
         {
+            Debug.Log("WelreNor Destroy");
             Singleton<AppDelegate>.Instance.Destroy();
         }
     }

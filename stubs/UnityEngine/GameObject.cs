@@ -220,8 +220,7 @@ namespace UnityEngine
         {
             if (m_Destroyed) return;
             m_Destroyed = true;
-            MonoBehaviour mb = this as MonoBehaviour;
-            if (mb != null) EngineLoop.Removed(mb);
+            if (this is MonoBehaviour) EngineLoop.Removed((MonoBehaviour)this);
             if (m_GameObject != null) m_GameObject.m_Components.Remove(this);
         }
 

@@ -16,8 +16,8 @@ namespace UnityEngine
         /// <summary>A component's name is its GameObject's name.</summary>
         public string name
         {
-            get { Component c = this as Component; return c != null && c.m_GameObject != null ? c.m_GameObject.name : m_Name; }
-            set { Component c = this as Component; if (c != null && c.m_GameObject != null) c.m_GameObject.name = value; else m_Name = value; }
+            get { Component c = this as Component; return !ReferenceEquals(c, null) && !ReferenceEquals(c.m_GameObject, null) ? c.m_GameObject.name : m_Name; }
+            set { Component c = this as Component; if (!ReferenceEquals(c, null) && !ReferenceEquals(c.m_GameObject, null)) c.m_GameObject.name = value; else m_Name = value; }
         }
         public HideFlags hideFlags { get; set; }
 
