@@ -1,0 +1,25 @@
+using System;
+using SLua;
+using UnityEngine.Scripting;
+
+[Preserve]
+public class Lua_behaviac_Variables : LuaObject {
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int constructor(IntPtr l) {
+        try {
+            behaviac.Variables o=new behaviac.Variables();
+            pushValue(l,true);
+            pushValue(l,o);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [Preserve]
+    static public void reg(IntPtr l) {
+        getTypeTable(l,"behaviac.Variables");
+        createTypeMetatable(l,constructor, typeof(behaviac.Variables));
+    }
+}
