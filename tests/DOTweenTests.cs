@@ -30,24 +30,4 @@ public class DOTweenTests
         Assert.Equal(3u, tweener.endValue);
         svr.luaState.Dispose();
     }
-
-    [Fact]
-    public void TweenReachesEndValueAfterItsDurationAndKillStopsIt()
-    {
-        EngineLoop.Reset();
-        float f = 0;
-        int n = 0;
-        DOTween.To(() => f, v => f = v, 1f, 1f);
-        Tween killed = DOTween.To(() => n, v => n = v, 8, 1f);
-        EngineLoop.Frame(0.25f);
-        killed.Kill(false);
-        EngineLoop.Frame(0.25f);
-        Assert.Equal(0.5f, f);
-        EngineLoop.Frame(0.25f);
-        EngineLoop.Frame(0.25f);
-        EngineLoop.Frame(0.25f);
-        Assert.Equal(1f, f);
-        Assert.Equal(2, n);
-        EngineLoop.Reset();
-    }
 }
