@@ -45,6 +45,7 @@ public class StartupTests
                 at = found;
             }
             Assert.Equal(2, logs.FindAll(l => l.Contains("GetServerInfoState Enter")).Count);
+            Assert.Contains(logs, l => l.StartsWith("Font Cache"));
 
             EngineLoop.Quit();
             Assert.Contains("main.lua OnQuit", logs);
@@ -53,6 +54,30 @@ public class StartupTests
         finally
         {
             Application.logMessageReceived -= record;
+            EngineLoop.Reset();
+        }
+    }
+
+    [Fact]
+    public void SplashShowsItsPictureThenFadesOutDuringInit()
+    {
+        string dir = TestEnv.Start();
+        string assets = Path.Combine(dir, "StreamingAssets");
+        Directory.CreateDirectory(Path.Combine(assets, "splash"));
+        string config = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "client_config.json"));
+        File.WriteAllText(Path.Combine(assets, "client_config.json"), config.Replace("\"Splash\": \"0\"", "\"Splash\": \"1\""));
+        byte[] png = new byte[24] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, 64, 0, 0, 0, 32 };
+        File.WriteAllBytes(Path.Combine(assets, "splash", "splash_1.png"), png);
+        Application.streamingAssetsPath = assets;
+        try
+        {
+            new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
+            Assert.True(TestEnv.RunUntil(() => GameObject.Find("splash") != null));
+            Assert.Equal(64, GameObject.Find("splash").GetComponent<UnityEngine.UI.Image>().sprite.texture.width);
+            Assert.True(TestEnv.RunUntil(() => GameObject.Find("splash") == null));
+        }
+        finally
+        {
             EngineLoop.Reset();
         }
     }

@@ -128,8 +128,12 @@ namespace WelreNor
             Debug.Log(str);
         }
 
+        /// <summary>
+        /// Runs once the default font is loaded: FontCache warms its common glyphs.
+        /// </summary>
         public void StartFontCache()
         {
+            AppInterface.AddComponent(typeof(FontCache));
         }
     }
 }
