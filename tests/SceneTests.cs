@@ -100,18 +100,19 @@ public class SceneTests
     }
 
     [Fact]
-    public void ParticlePrefabDescHandsItsBundlesToLuaAsAList()
+    public void PrefabDescsHandTheirBundlesToLuaAsAList()
     {
-        var desc = ScriptableObject.CreateInstance<ParticlePrefabDesc>();
-        desc.GetDependBundleList().Add("effect/fire.ab");
-        desc.GetDependBundleList().Add("shader/extra.ab");
+        var particle = ScriptableObject.CreateInstance<ParticlePrefabDesc>();
+        particle.GetDependBundleList().Add("effect/fire.ab");
+        particle.GetDependBundleList().Add("shader/extra.ab");
+        var model = ScriptableObject.CreateInstance<ModelPrefabDesc>();
+        model.GetDependBundleList().Add("model/hero.ab");
         var svr = new LuaSvr();
-        System.IntPtr l = svr.luaState.L;
-        LuaObject.getTypeTable(l, "ParticlePrefabDesc");
-        LuaObject.addMember(l, ParticlePrefabDesc.GetDependBundleList, true);
-        LuaObject.createTypeMetatable(l, null, typeof(ParticlePrefabDesc));
+        Lua_ParticlePrefabDesc.reg(svr.luaState.L);
+        Lua_ModelPrefabDesc.reg(svr.luaState.L);
         var f = (LuaFunction)svr.luaState.doString("return function(d) return table.concat(d:GetDependBundleList(), ',') end");
-        Assert.Equal("effect/fire.ab,shader/extra.ab", f.call(desc));
+        Assert.Equal("effect/fire.ab,shader/extra.ab", f.call(particle));
+        Assert.Equal("model/hero.ab", f.call(model));
         svr.luaState.Dispose();
     }
 
