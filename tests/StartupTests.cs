@@ -62,13 +62,10 @@ public class StartupTests
     public void SplashShowsItsPictureThenFadesOutDuringInit()
     {
         string dir = TestEnv.Start();
-        string assets = Path.Combine(dir, "StreamingAssets");
-        Directory.CreateDirectory(Path.Combine(assets, "splash"));
-        string config = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "client_config.json"));
-        File.WriteAllText(Path.Combine(assets, "client_config.json"), config.Replace("\"Splash\": \"0\"", "\"Splash\": \"1\""));
+        string assets = TestEnv.ShippedAssetsWith(dir, ("Splash", "1"));
         byte[] png = new byte[24] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, 64, 0, 0, 0, 32 };
+        Directory.CreateDirectory(Path.Combine(assets, "splash"));
         File.WriteAllBytes(Path.Combine(assets, "splash", "splash_1.png"), png);
-        Application.streamingAssetsPath = assets;
         try
         {
             new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
@@ -79,6 +76,47 @@ public class StartupTests
         finally
         {
             EngineLoop.Reset();
+        }
+    }
+
+    [Fact]
+    public void UpdateFlowDownloadsTheNewFilesBeforeLoading()
+    {
+        string dir = TestEnv.Start();
+        var logs = new List<string>();
+        Application.LogCallback record = (text, trace, type) => logs.Add(text);
+        Application.logMessageReceived += record;
+        string root = Path.Combine(dir, "server");
+        Directory.CreateDirectory(Path.Combine(root, "android", "dl"));
+        byte[] bundle = System.Text.Encoding.UTF8.GetBytes("bundle bytes");
+        File.WriteAllBytes(Path.Combine(root, "android", "dl", "ui.ab"), bundle);
+        File.WriteAllText(Path.Combine(root, "android", "versionx"), "7");
+        string crc = GameTool.GetCRC32(bundle, bundle.Length, 0xFFFFFFFF).ToString();
+        File.WriteAllBytes(Path.Combine(root, "android", "filelistx2_7.db"), ZipUtility.ZipData(System.Text.Encoding.UTF8.GetBytes("ui.ab|dl/ui.ab|12|" + crc + "|0\n")));
+        File.WriteAllBytes(Path.Combine(root, "android", "script_list_7.db"), ZipUtility.ZipData(System.Text.Encoding.UTF8.GetBytes("ui.ab\n")));
+        using (var server = new TestEnv.FileServer(root))
+        {
+            File.WriteAllText(Path.Combine(root, "server_info.json"),
+                "{\"info\": \"1\", \"version_url\": \"" + server.Url + "\", \"res_url\": \"" + server.Url + "\", \"admin_url\": \"" + server.Url + "\", \"pos_url\": \"pos\"}");
+            TestEnv.ShippedAssetsWith(dir, ("UpdateResEnable", "true"), ("ResRawMode", "false"), ("RootUrl", server.Url + "server_info.json"));
+            try
+            {
+                new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
+                Assert.True(TestEnv.RunUntil(() => logs.Exists(l => l.Contains("PlayingState Enter"))));
+                int at = 0;
+                foreach (string step in new[] { "CheckResState", "GetFileListState", "CompareFileListState", "UpdateResState", "GetScriptListState", "CheckScriptListState", "LoadingState" })
+                {
+                    at = logs.FindIndex(at, l => l.Contains(step + " Enter"));
+                    Assert.True(at >= 0, step);
+                }
+                Assert.Equal(bundle, File.ReadAllBytes(Path.Combine(Application.persistentDataPath, "dl", "ui.ab")));
+                Assert.Equal(crc, AssetPathCache.GetInstance().GetFileCrc("ui.ab"));
+            }
+            finally
+            {
+                Application.logMessageReceived -= record;
+                EngineLoop.Reset();
+            }
         }
     }
 }

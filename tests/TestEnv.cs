@@ -41,6 +41,24 @@ static class TestEnv
         return dir;
     }
 
+    /// <summary>Copies the shipped StreamingAssets into the test folder with some client config values changed, and points the app at the copy.</summary>
+    public static string ShippedAssetsWith(string dir, params (string key, string value)[] config)
+    {
+        string assets = Path.Combine(dir, "StreamingAssets");
+        foreach (string f in Directory.GetFiles(Application.streamingAssetsPath, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(assets, Path.GetRelativePath(Application.streamingAssetsPath, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        string cfg = Path.Combine(assets, "client_config.json");
+        var json = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(cfg));
+        foreach (var (key, value) in config) json[key] = value;
+        File.WriteAllText(cfg, json.ToJsonString());
+        Application.streamingAssetsPath = assets;
+        return assets;
+    }
+
     /// <summary>Runs frames until the condition holds (false after the timeout).</summary>
     public static bool RunUntil(Func<bool> done, int timeoutMs = 10000)
     {
