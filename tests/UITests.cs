@@ -1,9 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Reflection;
 using SLua;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using WelreNor;
 using Xunit;
 
 public class UITests
@@ -155,5 +158,121 @@ public class UITests
         LuaFunction find = (LuaFunction)svr.luaState.doString("return function(atlas) return atlas:GetSprite('star'), atlas:GetSprite('moon'), atlas:GetAlphaTexture('icons') end");
         Assert.Equal(new object[] { star, null, alpha }, (object[])find.call(atlas));
         svr.luaState.Dispose();
+    }
+
+    /// <summary>Points StreamingAssets at a temp folder and writes a bundle there; a PNG header is enough for a sprite's size.</summary>
+    static void Bundle(string dir, string name, params (string name, byte[] data)[] assets)
+    {
+        Application.streamingAssetsPath = Path.Combine(dir, "StreamingAssets");
+        TestEnv.WriteBundle(Path.Combine(dir, "StreamingAssets", name), assets);
+    }
+
+    static byte[] Png(int w, int h)
+    {
+        return new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, (byte)w, 0, 0, 0, (byte)h };
+    }
+
+    static void Click(GameObject target, Vector2 position)
+    {
+        PointerEventData e = new PointerEventData(EventSystem.current) { position = position, pointerCurrentRaycast = new RaycastResult { gameObject = target } };
+        ExecuteEvents.Execute(target, e, ExecuteEvents.pointerClickHandler);
+    }
+
+    [Fact]
+    public void EmojiTextDrawsEmojiFromItsAtlasAndCallsBackForAClickedLink()
+    {
+        string dir = TestEnv.Start();
+        Bundle(dir, "ui/ui_emoji.ab", ("ui_atlas_desc", Encoding.UTF8.GetBytes("{\"mSpriteList\": [\"@@a0001_001\"]}")), ("@a0001_001", Png(24, 32)));
+        Bundle(dir, "default.ab", ("mat_ui_emoji", new byte[0]));
+        RectTransform rect = NewRect("chat", null, 300, 40);
+        rect.gameObject.SetActive(false);
+        EmojiText text = rect.gameObject.AddComponent<EmojiText>();
+        EmojiTextModifyer emoji = NewRect("emoji", rect, 0, 0).gameObject.AddComponent<EmojiTextModifyer>();
+        rect.gameObject.SetActive(true);
+        text.font = new Font();
+        text.fontSize = 20;
+        text.text = "<under=#ff0000>link</under>[1]";
+        List<int> links = new List<int>();
+        text.RegisterClickHref(links.Add);
+        EngineLoop.Frame(0.3f);
+        EngineLoop.Frame(0.3f);
+
+        Vector3[] quad = emoji.canvasRenderer.GetMesh().vertices;
+        Assert.Equal(4, quad.Length);
+        Assert.Equal(new Vector3(24, -32, 0), quad[2] - quad[0]);
+        Click(text.gameObject, new Vector2(100, 10));
+        Click(text.gameObject, new Vector2(-110, 10));
+        Assert.Equal(new[] { 1 }, links);
+        EngineLoop.Reset();
+        Singleton<AssetManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void ImageTextLaysOutOneQuadPerCharacterFromItsAtlas()
+    {
+        string dir = TestEnv.Start();
+        Bundle(dir, "ui/ui_num.ab", ("ui_atlas_desc", Encoding.UTF8.GetBytes("{\"mSpriteList\": [\"@num_1\", \"@num_2\"]}")), ("num_1", Png(20, 30)), ("num_2", Png(24, 30)));
+        ImageText number = NewRect("number", null, 100, 40).gameObject.AddComponent<ImageText>();
+        number.prefix = "num_";
+        number.spacing = 2;
+        number.atlasBundlePath = "ui/ui_num.ab";
+        number.text = "1x2";
+        EngineLoop.Frame();
+
+        Mesh mesh = number.canvasRenderer.GetMesh();
+        Assert.Equal(new[] { new Vector3(-50, -20), new Vector3(-50, 10), new Vector3(-30, 10), new Vector3(-30, -20), new Vector3(-28, -20), new Vector3(-28, 10), new Vector3(-4, 10), new Vector3(-4, -20) }, mesh.vertices);
+        Assert.Equal(12, mesh.triangles.Length);
+        EngineLoop.Reset();
+        Singleton<AssetManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void GuideTouchMaskPassesAClickInsideItsHoleAndSwallowsOneOutside()
+    {
+        string dir = TestEnv.Start();
+        Bundle(dir, "shader/extra.ab", ("shader_desc", new byte[0]));
+        new GameObject("events").AddComponent<EventSystem>();
+        UIManager.GetInstance().Start();
+        // The game's UI canvas has 100 pixels a world unit, which the mask's area assumes.
+        Transform root = GameObject.Find("_UIRoot").transform;
+        root.localScale = Vector3.one * 0.01f;
+        RectTransform button = NewRect("button", root, 100, 100);
+        button.anchoredPosition = new Vector2(100, 100);
+        button.gameObject.AddComponent<Image>();
+        List<string> log = new List<string>();
+        ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button");
+        RectTransform cover = NewRect("mask", root, 1280, 720);
+        cover.gameObject.AddComponent<Image>();
+        GuideTouchMask mask = cover.gameObject.AddComponent<GuideTouchMask>();
+        mask.onClick = () => log.Add("mask");
+        mask.SetTarget(button.gameObject);
+
+        Click(mask.gameObject, new Vector2(1.2f, 1.2f));
+        Click(mask.gameObject, new Vector2(-1f, 1f));
+        Assert.Equal(new[] { "mask", "button" }, log);
+        EngineLoop.Reset();
+        Singleton<AssetManager>.DestroyInstance();
+        Singleton<UIManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void UIScenePoserFromLuaPutsItsUIAtTheMainCamerasScreenPointOfItsTarget()
+    {
+        EngineLoop.Reset();
+        new GameObject("camera", typeof(Camera)).tag = "MainCamera";
+        UIScenePoser poser = NewRect("name_board", null, 100, 20).gameObject.AddComponent<UIScenePoser>();
+        LuaSvr svr = new LuaSvr();
+        Lua_UIScenePoser.reg(svr.luaState.L);
+        LuaFunction place = (LuaFunction)svr.luaState.doString("return function(poser, on) poser:SetPosition(0, 1, 10) poser:SetEnable(on) end");
+        place.call(poser, false);
+        EngineLoop.Frame();
+        Assert.Equal(Vector2.zero, ((RectTransform)poser.transform).anchoredPosition);
+        place.call(poser, true);
+        EngineLoop.Frame();
+        Vector2 at = ((RectTransform)poser.transform).anchoredPosition;
+        Assert.Equal(640f, at.x, 2);
+        Assert.Equal(422.35f, at.y, 2);
+        svr.luaState.Dispose();
+        EngineLoop.Reset();
     }
 }

@@ -162,7 +162,7 @@ namespace UnityEngine
         object Value(JsonElement e, Type t)
         {
             if (e.ValueKind == JsonValueKind.Null) return null;
-            if (typeof(Object).IsAssignableFrom(t)) return LoadAsset(e.GetString().TrimStart('@'), t);
+            if (typeof(Object).IsAssignableFrom(t)) return LoadAsset(e.GetString().StartsWith("@") ? e.GetString().Substring(1) : e.GetString(), t);
             if (t == typeof(string)) return e.GetString();
             if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
             if (t.IsPrimitive) return Convert.ChangeType(e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.False ? (object)e.GetBoolean() : e.GetDouble(), t);

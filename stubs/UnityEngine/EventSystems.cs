@@ -56,8 +56,7 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
         public RaycastResult pointerCurrentRaycast { get; set; }
 
-        /// <summary>Typed Behaviour while the Camera stand-in is not in: the stand-in's screen space is the canvas's world space, so no camera is used.</summary>
-        public Behaviour pressEventCamera { get; set; }
+        public Camera pressEventCamera { get; set; }
     }
 
     public class AxisEventData : BaseEventData

@@ -212,14 +212,14 @@ namespace UnityEngine
 
     public static class RectTransformUtility
     {
-        /// <summary>The camera is typed Behaviour while the Camera stand-in is not in; screen points are world points here.</summary>
-        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Behaviour cam, out Vector2 localPoint)
+        /// <summary>The stand-in's canvases lie in screen space (world units are screen pixels), where a UI camera would put them, so the camera adds nothing.</summary>
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
         {
             localPoint = rect.InverseTransformPoint(screenPoint);
             return true;
         }
 
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Behaviour cam)
+        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
         {
             Vector2 p;
             ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out p);
