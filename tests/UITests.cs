@@ -233,9 +233,7 @@ public class UITests
         Bundle(dir, "shader/extra.ab", ("shader_desc", new byte[0]));
         new GameObject("events").AddComponent<EventSystem>();
         UIManager.GetInstance().Start();
-        // The game's UI canvas has 100 pixels a world unit, which the mask's area assumes.
         Transform root = GameObject.Find("_UIRoot").transform;
-        root.localScale = Vector3.one * 0.01f;
         RectTransform button = NewRect("button", root, 100, 100);
         button.anchoredPosition = new Vector2(100, 100);
         button.gameObject.AddComponent<Image>();

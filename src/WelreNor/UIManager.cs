@@ -21,6 +21,8 @@ namespace WelreNor
         {
             mUIRoot = new GameObject("_UIRoot", typeof(RectTransform));
             ((RectTransform)mUIRoot.transform).sizeDelta = new Vector2(Screen.width, Screen.height);
+            // A camera canvas: 100 UI pixels a world unit, as the views' world-space maths (GuideTouchMask) expect.
+            mUIRoot.transform.localScale = Vector3.one * 0.01f;
             mCanvas = mUIRoot.AddComponent<Canvas>();
             Object.DontDestroyOnLoad(mUIRoot);
             GameObject cam = new GameObject("_UICamera");
