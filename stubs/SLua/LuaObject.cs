@@ -163,6 +163,7 @@ namespace SLua
 
         static object Check(IntPtr l, int p, Type t)
         {
+            if (t == typeof(byte[]) && LuaDLL.lua_type(l, p) == (int)LuaTypes.LUA_TSTRING) return LuaDLL.lua_tobytes(l, p);
             object v = checkVar(l, p);
             if (v == null && LuaDLL.lua_type(l, p) == (int)LuaTypes.LUA_TUSERDATA)
                 throw new InvalidCastException(string.Format("{0} expected at argument {1}, got a foreign userdata", t.Name, p));
@@ -198,10 +199,10 @@ namespace SLua
 
         public static bool checkArray<T>(IntPtr l, int p, out T[] v)
         {
+            if (typeof(T) == typeof(byte) && LuaDLL.lua_type(l, p) == (int)LuaTypes.LUA_TSTRING) { v = (T[])(object)LuaDLL.lua_tobytes(l, p); return true; }
             object o = checkVar(l, p);
             if (o == null) { v = null; return true; }
             if (o is T[]) { v = (T[])o; return true; }
-            if (typeof(T) == typeof(byte) && o is string) { v = (T[])(object)System.Text.Encoding.UTF8.GetBytes((string)o); return true; }
             LuaTable t = o as LuaTable;
             if (t == null) throw new ArgumentException(string.Format("argument {0}: {1}[] expected", p, typeof(T).Name));
             int n = t.length();
