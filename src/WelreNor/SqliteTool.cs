@@ -69,14 +69,13 @@ namespace WelreNor
         /// </summary>
         public bool ExecuteCmd(string sqlQuery, params object[] values)
         {
-            mDbCommand.CommandText = sqlQuery;
             for (int i = 0; i < values.Length; i++)
             {
                 mDbCommand.Parameters.AddWithValue("@p" + i, values[i]);
             }
             try
             {
-                return mDbCommand.ExecuteNonQuery() >= 0;
+                return ExecuteCmd(sqlQuery);
             }
             finally
             {

@@ -165,8 +165,6 @@ namespace UnityEngine
             if (wait is WaitForEndOfFrame) return false;
             WaitForSeconds ws = wait as WaitForSeconds;
             if (ws != null) return Time.time >= ws.m_Until;
-            CustomYieldInstruction cy = wait as CustomYieldInstruction;
-            if (cy != null) return !cy.keepWaiting;
             AsyncOperation op = wait as AsyncOperation;
             if (op != null) return op.isDone;
             Coroutine co = wait as Coroutine;
