@@ -120,7 +120,7 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
 
     /// <summary>
     /// The text is converted before the mesh is marked dirty because OnPopulateMesh reads only
-    /// mStringBuilder. Text serialized on the component is not converted until this setter runs.
+    /// mStringBuilder. Text serialized on the component is converted in Awake.
     /// </summary>
     public override string text
     {
@@ -215,6 +215,7 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
             rectTransform.sizeDelta = Vector2.zero;
             rectTransform.pivot = GetComponent<RectTransform>().pivot;
         }
+        TextConvert2StringBuilder(m_Text);
     }
     private void LateUpdate() {
         if(Time.time > mLastInvokeTime + 1f / framePreSec) {

@@ -213,7 +213,8 @@ public class ImageText : Image
             float width = 0;
             Sprite sprite = null;
             // Example: sprites 20 and 30 wide with spacing 2 give 52. Characters with no sprite
-            // add no width.
+            // add no width and no spacing.
+            bool first = true;
             for (int i = 0; i < text.Length; ++i)
             {
                 string str = prefix + text[i];
@@ -223,8 +224,9 @@ public class ImageText : Image
 
                 width += sprite.rect.size.x;
 
-                if (i != 0)
+                if (!first)
                     width += spacing;
+                first = false;
             }
             return width;
         }

@@ -40,9 +40,8 @@ public class UIAtlasDesc : ScriptableObject
 				if (mTextureList[i].name.EndsWith("_alpha"))
 				{
 					// Alpha textures are keyed without the suffix: "icon_alpha" is found by
-					// GetAlphaTexture("icon"). Replace removes every occurrence, not only the
-					// last.
-					mAlphaTextureMap.Add(mTextureList[i].name.Replace("_alpha", string.Empty), mTextureList[i]);
+					// GetAlphaTexture("icon").
+					mAlphaTextureMap.Add(mTextureList[i].name.Substring(0, mTextureList[i].name.Length - "_alpha".Length), mTextureList[i]);
 				}
 			}
 		}

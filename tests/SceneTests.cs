@@ -190,6 +190,10 @@ public class SceneTests
         ParticleTestTool.CreateEffInfoList();
         Assert.Equal(new[] { "effect/fire/big" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(dir, "StreamingAssets/effInfoList.txt")));
         Assert.Equal(new[] { "effect/fire/big" }, ParticleTestTool.effPathArr);
+        ParticleTestTool.WriteFile("fire");
+        Assert.Equal("fire", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "effInfoList.xls")));
+        ParticleTestTool.DelFile();
+        Assert.False(System.IO.File.Exists(System.IO.Path.Combine(dir, "effInfoList.xls")));
     }
 
     [Fact]

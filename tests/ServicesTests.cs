@@ -75,5 +75,11 @@ public class ServicesTests
         Assert.True(ZipUtility.UnzipFile(zip, Path.Combine(dir, "unpacked")));
         Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "unpacked", "src", "a.txt")));
         Assert.Equal("B", File.ReadAllText(Path.Combine(dir, "unpacked", "src", "sub", "b.txt")));
+
+        string plain = Path.Combine(dir, "plain.zip");
+        using (var z = System.IO.Compression.ZipFile.Open(plain, System.IO.Compression.ZipArchiveMode.Create))
+        using (var w = new StreamWriter(z.CreateEntry("x/y.txt").Open())) w.Write("Y");
+        Assert.True(ZipUtility.UnzipFile(plain, Path.Combine(dir, "plain")));
+        Assert.Equal("Y", File.ReadAllText(Path.Combine(dir, "plain", "x", "y.txt")));
     }
 }

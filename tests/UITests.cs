@@ -146,16 +146,16 @@ public class UITests
     [Fact]
     public void LuaFindsAtlasSpritesAndAlphaTexturesByName()
     {
-        Texture2D main = new Texture2D(64, 64) { name = "icons" };
+        Texture2D main = new Texture2D(64, 64) { name = "ui_alphabet" };
         Sprite star = Sprite.Create(main, new Rect(0, 0, 16, 16), Vector2.zero);
         star.name = "star";
         UIAtlasDesc atlas = new UIAtlasDesc();
         typeof(UIAtlasDesc).GetField("mSpriteList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(atlas, new List<Sprite> { star });
-        Texture2D alpha = new Texture2D(64, 64) { name = "icons_alpha" };
+        Texture2D alpha = new Texture2D(64, 64) { name = "ui_alphabet_alpha" };
         typeof(UIAtlasDesc).GetField("mTextureList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(atlas, new List<Texture2D> { main, alpha });
         LuaSvr svr = new LuaSvr();
         Lua_UIAtlasDesc.reg(svr.luaState.L);
-        LuaFunction find = (LuaFunction)svr.luaState.doString("return function(atlas) return atlas:GetSprite('star'), atlas:GetSprite('moon'), atlas:GetAlphaTexture('icons') end");
+        LuaFunction find = (LuaFunction)svr.luaState.doString("return function(atlas) return atlas:GetSprite('star'), atlas:GetSprite('moon'), atlas:GetAlphaTexture('ui_alphabet') end");
         Assert.Equal(new object[] { star, null, alpha }, (object[])find.call(atlas));
         svr.luaState.Dispose();
     }
@@ -179,7 +179,7 @@ public class UITests
     }
 
     [Fact]
-    public void EmojiTextDrawsEmojiFromItsAtlasAndCallsBackForAClickedLink()
+    public void EmojiTextDrawsItsSerializedTextsEmojiFromItsAtlasAndCallsBackForAClickedLink()
     {
         string dir = TestEnv.Start();
         Bundle(dir, "ui/ui_emoji.ab", ("ui_atlas_desc", Encoding.UTF8.GetBytes("{\"mSpriteList\": [\"@@a0001_001\"]}")), ("@a0001_001", Png(24, 32)));
@@ -188,10 +188,10 @@ public class UITests
         rect.gameObject.SetActive(false);
         EmojiText text = rect.gameObject.AddComponent<EmojiText>();
         EmojiTextModifyer emoji = NewRect("emoji", rect, 0, 0).gameObject.AddComponent<EmojiTextModifyer>();
+        typeof(Text).GetField("m_Text", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(text, "<under=#ff0000>link</under>[1]");
         rect.gameObject.SetActive(true);
         text.font = new Font();
         text.fontSize = 20;
-        text.text = "<under=#ff0000>link</under>[1]";
         List<int> links = new List<int>();
         text.RegisterClickHref(links.Add);
         EngineLoop.Frame(0.3f);
@@ -216,12 +216,13 @@ public class UITests
         number.prefix = "num_";
         number.spacing = 2;
         number.atlasBundlePath = "ui/ui_num.ab";
-        number.text = "1x2";
+        number.text = "x12";
         EngineLoop.Frame();
 
         Mesh mesh = number.canvasRenderer.GetMesh();
         Assert.Equal(new[] { new Vector3(-50, -20), new Vector3(-50, 10), new Vector3(-30, 10), new Vector3(-30, -20), new Vector3(-28, -20), new Vector3(-28, 10), new Vector3(-4, 10), new Vector3(-4, -20) }, mesh.vertices);
         Assert.Equal(12, mesh.triangles.Length);
+        Assert.Equal(46, number.preferredWidth);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
     }

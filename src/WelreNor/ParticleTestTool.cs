@@ -46,10 +46,9 @@ namespace WelreNor
 
         public static void DelFile()
         {
-            // Resolves to the project's Assets folder with the platform's separators, and
-            // "effInfoList.xls" is appended to it with no separator added.
+            // Resolves to the project's Assets folder with the platform's separators.
             string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
-            string path2 = path + "effInfoList.xls";
+            string path2 = Path.Combine(path, "effInfoList.xls");
             if (File.Exists(path2))
             {
                 File.Delete(path2);
@@ -59,7 +58,7 @@ namespace WelreNor
         public static void WriteFile(string text)
         {
             string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
-            string path2 = path + "effInfoList.xls";
+            string path2 = Path.Combine(path, "effInfoList.xls");
             File.WriteAllText(path2, text);
         }
 

@@ -271,8 +271,6 @@ namespace WelreNor
                             UnityEngine.Debug.LogError("[ZipUtility.UnzipFile]: entry outside target folder: " + zipEntry.Name);
                             continue;
                         }
-                        // A file inside a subfolder needs its directory entry to come first in the
-                        // archive. Otherwise File.Create throws and the whole unzip returns false.
                         if (zipEntry.IsDirectory)
                         {
                             Directory.CreateDirectory(text);
@@ -281,6 +279,7 @@ namespace WelreNor
                         {
                             try
                             {
+                                Directory.CreateDirectory(Path.GetDirectoryName(text));
                                 using (FileStream fileStream = File.Create(text))
                                 {
                                     byte[] array = new byte[1024];
