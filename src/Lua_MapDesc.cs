@@ -50,6 +50,62 @@ public class Lua_MapDesc : LuaObject {
     }
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
+    static public int get__renderSettings(IntPtr l) {
+        try {
+            global::MapDesc self=(global::MapDesc)checkSelf(l);
+            pushValue(l,true);
+            pushValue(l,self._renderSettings);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int set__renderSettings(IntPtr l) {
+        try {
+            global::MapDesc self=(global::MapDesc)checkSelf(l);
+            global::MapRenderSettings v;
+            checkType(l,2,out v);
+            self._renderSettings=v;
+            pushValue(l,true);
+            return 1;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int get__mainDirLight(IntPtr l) {
+        try {
+            global::MapDesc self=(global::MapDesc)checkSelf(l);
+            pushValue(l,true);
+            pushValue(l,self._mainDirLight);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int set__mainDirLight(IntPtr l) {
+        try {
+            global::MapDesc self=(global::MapDesc)checkSelf(l);
+            global::MainDirLightInfo v;
+            checkType(l,2,out v);
+            self._mainDirLight=v;
+            pushValue(l,true);
+            return 1;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
     static public int get__lightmapList(IntPtr l) {
         try {
             global::MapDesc self=(global::MapDesc)checkSelf(l);
@@ -164,6 +220,8 @@ public class Lua_MapDesc : LuaObject {
     static public void reg(IntPtr l) {
         getTypeTable(l,"MapDesc");
         addMember(l,"_assetList",get__assetList,set__assetList,true);
+        addMember(l,"_renderSettings",get__renderSettings,set__renderSettings,true);
+        addMember(l,"_mainDirLight",get__mainDirLight,set__mainDirLight,true);
         addMember(l,"_lightmapList",get__lightmapList,set__lightmapList,true);
         addMember(l,"_colliderList",get__colliderList,set__colliderList,true);
         addMember(l,"_elementList",get__elementList,set__elementList,true);

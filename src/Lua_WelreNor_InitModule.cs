@@ -91,11 +91,51 @@ public class Lua_WelreNor_InitModule : LuaObject {
     }
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
+    static public int ShowMsgBox(IntPtr l) {
+        try {
+            WelreNor.InitModule self=(WelreNor.InitModule)checkSelf(l);
+            var ret=self.ShowMsgBox();
+            pushValue(l,true);
+            pushValue(l,ret);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
     static public int get_InitMusicBundlName(IntPtr l) {
         try {
             WelreNor.InitModule self=(WelreNor.InitModule)checkSelf(l);
             pushValue(l,true);
             pushValue(l,self.InitMusicBundlName);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int get_GInitLoadingView(IntPtr l) {
+        try {
+            WelreNor.InitModule self=(WelreNor.InitModule)checkSelf(l);
+            pushValue(l,true);
+            pushValue(l,self.GInitLoadingView);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
+    static public int get_GInitView(IntPtr l) {
+        try {
+            WelreNor.InitModule self=(WelreNor.InitModule)checkSelf(l);
+            pushValue(l,true);
+            pushValue(l,self.GInitView);
             return 2;
         }
         catch(Exception e) {
@@ -110,7 +150,10 @@ public class Lua_WelreNor_InitModule : LuaObject {
         addMember(l,LoadInitRes);
         addMember(l,LoadInitMusic);
         addMember(l,LoadDebugConsoleRes);
+        addMember(l,ShowMsgBox);
         addMember(l,"InitMusicBundlName",get_InitMusicBundlName,null,true);
+        addMember(l,"GInitLoadingView",get_GInitLoadingView,null,true);
+        addMember(l,"GInitView",get_GInitView,null,true);
         createTypeMetatable(l,constructor, typeof(WelreNor.InitModule),typeof(WelreNor.Singleton<WelreNor.InitModule>));
     }
 }

@@ -35,6 +35,23 @@ public class Lua_WelreNor_MaterialManager : LuaObject {
     }
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
+    static public int Start(IntPtr l) {
+        try {
+            WelreNor.MaterialManager self=(WelreNor.MaterialManager)checkSelf(l);
+            global::MaterialDesc a1;
+            checkType(l,2,out a1);
+            global::ShaderRuleDesc a2;
+            checkType(l,3,out a2);
+            self.Start(a1,a2);
+            pushValue(l,true);
+            return 1;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
     static public int CreateMaterial(IntPtr l) {
         try {
             WelreNor.MaterialManager self=(WelreNor.MaterialManager)checkSelf(l);
@@ -104,6 +121,7 @@ public class Lua_WelreNor_MaterialManager : LuaObject {
     static public void reg(IntPtr l) {
         getTypeTable(l,"WelreNor.MaterialManager");
         addMember(l,GetInstance_s);
+        addMember(l,Start);
         addMember(l,CreateMaterial);
         addMember(l,FreeMaterial);
         addMember(l,ApplyRule);

@@ -382,6 +382,19 @@ public class Lua_WelreNor_ResDownloadMgr : LuaObject {
     }
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [Preserve]
+    static public int get_mResDownloader(IntPtr l) {
+        try {
+            WelreNor.ResDownloadMgr self=(WelreNor.ResDownloadMgr)checkSelf(l);
+            pushValue(l,true);
+            pushValue(l,self.mResDownloader);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [Preserve]
     static public int get_DownloadCurLen(IntPtr l) {
         try {
             WelreNor.ResDownloadMgr self=(WelreNor.ResDownloadMgr)checkSelf(l);
@@ -462,6 +475,7 @@ public class Lua_WelreNor_ResDownloadMgr : LuaObject {
         addMember(l,"IsCompareFileListFinish",get_IsCompareFileListFinish,null,true);
         addMember(l,"IsCompareFileListSuccess",get_IsCompareFileListSuccess,null,true);
         addMember(l,"HasNewFileNeedDownload",get_HasNewFileNeedDownload,null,true);
+        addMember(l,"mResDownloader",get_mResDownloader,null,true);
         addMember(l,"DownloadCurLen",get_DownloadCurLen,null,true);
         addMember(l,"DownloadTotalLen",get_DownloadTotalLen,null,true);
         addMember(l,"DownloadCurNum",get_DownloadCurNum,null,true);

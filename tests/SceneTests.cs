@@ -100,6 +100,29 @@ public class SceneTests
     }
 
     [Fact]
+    public void ScriptsStartMaterialManagerAndReadAMapsRenderSettings()
+    {
+        Singleton<MaterialManager>.DestroyInstance();
+        var desc = ScriptableObject.CreateInstance<MaterialDesc>();
+        SetField(desc, "mMaterialList", new List<MaterialDesc.MaterialItem> { new MaterialDesc.MaterialItem { material = new Material(new Shader { name = "Role/Flash" }) { name = "mat_flash" }, priority = 2, slot = 1 } });
+        var map = ScriptableObject.CreateInstance<MapDesc>();
+        var svr = new LuaSvr();
+        svr.init(null, null);
+        var f = (LuaFunction)svr.luaState.doString(@"return function(desc, rules, map)
+            local mgr = WelreNor.MaterialManager.GetInstance()
+            mgr:Start(desc, rules)
+            local mat, priority, slot = mgr:CreateMaterial('mat_flash')
+            return { mat, priority, slot, map._renderSettings }
+        end");
+        var r = (LuaTable)f.call(desc, ScriptableObject.CreateInstance<ShaderRuleDesc>(), map);
+        Assert.Equal("mat_flash", ((Material)r[1]).name);
+        Assert.Equal((2L, 1L), (r[2], r[3]));
+        Assert.Same(map._renderSettings, r[4]);
+        svr.luaState.Dispose();
+        Singleton<MaterialManager>.DestroyInstance();
+    }
+
+    [Fact]
     public void PrefabDescsHandTheirBundlesToLuaAsAList()
     {
         var particle = ScriptableObject.CreateInstance<ParticlePrefabDesc>();
