@@ -70,7 +70,12 @@ public class StartupTests
         {
             new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
             Assert.True(TestEnv.RunUntil(() => GameObject.Find("splash") != null));
-            Assert.Equal(64, GameObject.Find("splash").GetComponent<UnityEngine.UI.Image>().sprite.texture.width);
+            RectTransform splash = (RectTransform)GameObject.Find("splash").transform;
+            Assert.Equal(64, splash.GetComponent<UnityEngine.UI.Image>().sprite.texture.width);
+            Assert.True(TestEnv.RunUntil(() => splash.parent.childCount > 2));
+            EngineLoop.Frame();
+            Assert.Equal(splash.parent.childCount - 1, splash.GetSiblingIndex());
+            Assert.Equal(((RectTransform)splash.parent).rect, splash.rect);
             Assert.True(TestEnv.RunUntil(() => GameObject.Find("splash") == null));
         }
         finally

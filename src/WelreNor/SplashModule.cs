@@ -41,6 +41,10 @@ namespace WelreNor
                 {
                     GameObject go = new GameObject("splash", typeof(RectTransform));
                     Singleton<UIManager>.Instance.AddToUIRoot(go.transform);
+                    RectTransform rect = (RectTransform)go.transform;
+                    rect.anchorMin = Vector2.zero;
+                    rect.anchorMax = Vector2.one;
+                    rect.sizeDelta = Vector2.zero;
                     Image = go.AddComponent<Image>();
                 }
                 Texture2D tex = Pictures[index].GetTexture2D();
@@ -92,7 +96,8 @@ namespace WelreNor
         }
 
         /// <summary>
-        /// Moves to the next picture after each showing time, fades the last one out, then closes.
+        /// Keeps the picture over the start-up UI, moves to the next picture after each showing time,
+        /// fades the last one out, then closes.
         /// </summary>
         public void Update()
         {
@@ -100,6 +105,7 @@ namespace WelreNor
             {
                 return;
             }
+            View.Image.transform.SetAsLastSibling();
             mTime += Time.deltaTime;
             if (mTime < mShowTime)
             {
