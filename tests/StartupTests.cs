@@ -103,10 +103,18 @@ public class StartupTests
         {
             File.WriteAllText(Path.Combine(root, "server_info.json"),
                 "{\"info\": \"1\", \"version_url\": \"" + server.Url + "\", \"res_url\": \"" + server.Url + "\", \"admin_url\": \"" + server.Url + "\", \"pos_url\": \"pos\"}");
-            TestEnv.ShippedAssetsWith(dir, ("UpdateResEnable", "true"), ("ResRawMode", "false"), ("RootUrl", server.Url + "server_info.json"));
+            string assets = TestEnv.ShippedAssetsWith(dir, ("UpdateResEnable", "true"), ("ResRawMode", "false"), ("RootUrl", server.Url + "server_info.json"));
+            File.WriteAllText(Path.Combine(assets, "filelist.db"), "not a zip");
+            Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
             try
             {
                 new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
+                // Off Wi-Fi the download is offered first, with its OK and Cancel words.
+                Assert.True(TestEnv.RunUntil(() => GameObject.Find("tips") != null));
+                GameObject ok = GameObject.Find("ok_btn");
+                Assert.Equal(GameConstant.GameWords[2], ok.GetComponentInChildren<UnityEngine.UI.Text>().text);
+                Assert.Equal(GameConstant.GameWords[3], GameObject.Find("cancel_btn").GetComponentInChildren<UnityEngine.UI.Text>().text);
+                ok.GetComponent<ClickEventTriggerListener>().OnPointerClick(new PointerEventData(null));
                 Assert.True(TestEnv.RunUntil(() => logs.Exists(l => l.Contains("PlayingState Enter"))));
                 int at = 0;
                 foreach (string step in new[] { "CheckResState", "GetFileListState", "CompareFileListState", "UpdateResState", "GetScriptListState", "CheckScriptListState", "LoadingState" })
@@ -119,6 +127,7 @@ public class StartupTests
             }
             finally
             {
+                Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
                 Application.logMessageReceived -= record;
                 EngineLoop.Reset();
             }

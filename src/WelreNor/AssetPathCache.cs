@@ -50,7 +50,13 @@ namespace WelreNor
                 Debug.LogError("AssetPathCache: No File List " + GetFileListPath());
                 return;
             }
-            string text = Encoding.UTF8.GetString(ZipUtility.UnzipData(data));
+            data = ZipUtility.UnzipData(data);
+            if (data == null)
+            {
+                Debug.LogError("AssetPathCache: Bad File List " + GetFileListPath());
+                return;
+            }
+            string text = Encoding.UTF8.GetString(data);
             foreach (string line in text.Replace("\r\n", "\n").Split('\n'))
             {
                 string[] parts = line.Split('|');
