@@ -36,6 +36,7 @@ public class LuaApiTests
                 r.status = behaviac.EBTStatus.BT_SUCCESS
                 r.autoplay = DG.Tweening.AutoPlay.AutoPlayTweeners
                 r.ok, r.err = pcall(WelreNor.FileUtils.CombinePath, {}, 1)
+                r.crc32 = WelreNor.GameTool.GetCRC32('hello', 5, 0xFFFFFFFF)
                 return r");
             Assert.Equal("local", results["ditch"]);
             Assert.Equal(5L, results["int"]);
@@ -48,6 +49,7 @@ public class LuaApiTests
             Assert.Equal(2L, results["autoplay"]);
             Assert.Equal(false, results["ok"]);
             Assert.Contains("argument 1", (string)results["err"]);
+            Assert.Equal((long)GameTool.GetCRC32(System.Text.Encoding.UTF8.GetBytes("hello"), 5, 0xFFFFFFFF), results["crc32"]);
 
             var listener = probe.call(host.transform) as EventTriggerListener;
             Assert.NotNull(listener);

@@ -24,6 +24,7 @@ namespace SLua
         public static void pushValue(IntPtr l, bool b) { LuaDLL.lua_pushboolean(l, b ? 1 : 0); }
         public static void pushValue(IntPtr l, int i) { LuaDLL.lua_pushinteger(l, i); }
         public static void pushValue(IntPtr l, long i) { LuaDLL.lua_pushinteger(l, i); }
+        public static void pushValue(IntPtr l, ulong i) { LuaDLL.lua_pushinteger(l, unchecked((long)i)); }
         public static void pushValue(IntPtr l, float f) { LuaDLL.lua_pushnumber(l, f); }
         public static void pushValue(IntPtr l, double d) { LuaDLL.lua_pushnumber(l, d); }
         public static void pushValue(IntPtr l, string s) { LuaDLL.lua_pushstring(l, s); }
