@@ -18,6 +18,8 @@ public class LuaApiTests
         LuaState lua = ScriptManager.GetInstance().GetLuaState();
         var host = new GameObject("panel");
         var probe = (LuaFunction)lua.doString("return function(t) return EventTriggerListener.Get(t) end");
+        var readMap = (LuaFunction)lua.doString(
+            "return function(m) local a = m._assetList return #a .. ' ' .. a.Count .. ' ' .. a[1]._assetName .. ' ' .. m._elementList.Count end");
         try
         {
             var results = (LuaTable)lua.doString(@"
@@ -37,6 +39,9 @@ public class LuaApiTests
                 r.autoplay = DG.Tweening.AutoPlay.AutoPlayTweeners
                 r.ok, r.err = pcall(WelreNor.FileUtils.CombinePath, {}, 1)
                 r.crc32 = WelreNor.GameTool.GetCRC32('hello', 5, 0xFFFFFFFF)
+                WelreNor.ParticleTestTool.effPathArr = { 'a.prefab', 'b.prefab' }
+                local paths = WelreNor.ParticleTestTool.effPathArr
+                r.paths = #paths .. ' ' .. paths.Length .. ' ' .. paths[0]
                 return r");
             Assert.Equal("local", results["ditch"]);
             Assert.Equal(5L, results["int"]);
@@ -50,6 +55,12 @@ public class LuaApiTests
             Assert.Equal(false, results["ok"]);
             Assert.Contains("argument 1", (string)results["err"]);
             Assert.Equal((long)GameTool.GetCRC32(System.Text.Encoding.UTF8.GetBytes("hello"), 5, 0xFFFFFFFF), results["crc32"]);
+            Assert.Equal("2 2 a.prefab", results["paths"]);
+
+            var map = new MapDesc();
+            map._assetList.Add(new MapAssetInfo { _assetName = "a" });
+            map._assetList.Add(new MapAssetInfo { _assetName = "b" });
+            Assert.Equal("2 2 b 0", readMap.call(map));
 
             var listener = probe.call(host.transform) as EventTriggerListener;
             Assert.NotNull(listener);

@@ -28,9 +28,11 @@ namespace SLua
         static readonly LuaCSFunction s_ToString = ToStringMeta;
         static readonly LuaCSFunction s_Loader = Loader;
         static readonly LuaCSFunction s_Print = Print;
+        static readonly LuaCSFunction s_Index = IndexMeta;
+        static readonly LuaCSFunction s_Len = LenMeta;
 
         const string Bootstrap = @"
-local csgc, cstostring, csloader, csprint = ...
+local csgc, cstostring, csloader, csprint, csindex, cslen = ...
 local function check(ok, ...)
   if ok then return ... end
   error((...), 2)
@@ -118,7 +120,7 @@ print = function(...)
   for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
   csprint(table.concat(t, '\t'))
 end
-local objmt = { __name = 'System.Object', __gc = csgc, __tostring = cstostring, __slua = true }
+local objmt = { __name = 'System.Object', __gc = csgc, __tostring = cstostring, __slua = true, __index = wrap(csindex), __len = wrap(cslen) }
 local udcache = setmetatable({}, { __mode = 'v' })
 local function traceback(msg) return debug.traceback(tostring(msg), 2) end
 return wrap, path, newclass, add, finish, objmt, udcache, traceback
@@ -135,7 +137,9 @@ return wrap, path, newclass, add, finish, objmt, udcache, traceback
             LuaDLL.lua_pushcfunction(L, s_ToString);
             LuaDLL.lua_pushcfunction(L, s_Loader);
             LuaDLL.lua_pushcfunction(L, s_Print);
-            LuaDLL.lua_call(L, 4, 8);
+            LuaDLL.lua_pushcfunction(L, s_Index);
+            LuaDLL.lua_pushcfunction(L, s_Len);
+            LuaDLL.lua_call(L, 6, 8);
             refTraceback = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             refUdCache = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             refObjectMeta = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
@@ -238,6 +242,46 @@ return wrap, path, newclass, add, finish, objmt, udcache, traceback
                 LuaDLL.lua_pushstring(l, e.Message);
             }
             return 1;
+        }
+
+        /// <summary>Reads an object no binding registers: a list's or array's item by 0-based index, a dictionary's value by key, a public field or property by name.</summary>
+        static int IndexMeta(IntPtr l)
+        {
+            try
+            {
+                object o = LuaObject.checkVar(l, 1), k = LuaObject.checkVar(l, 2), v = null;
+                if (o is IList && k is long) v = ((IList)o)[(int)(long)k];
+                else if (o is IDictionary) v = ((IDictionary)o)[LuaObject.ChangeType(k, o.GetType().GetGenericArguments()[0])];
+                else if (k is string)
+                {
+                    FieldInfo f = o.GetType().GetField((string)k);
+                    PropertyInfo p = f == null ? o.GetType().GetProperty((string)k) : null;
+                    v = f != null ? f.GetValue(o) : p != null ? p.GetValue(o) : null;
+                }
+                LuaDLL.lua_pushboolean(l, 1);
+                LuaObject.pushVar(l, v);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                return LuaObject.error(l, e);
+            }
+        }
+
+        /// <summary>The length of an array, list or dictionary no binding registers.</summary>
+        static int LenMeta(IntPtr l)
+        {
+            try
+            {
+                int n = ((ICollection)LuaObject.checkVar(l, 1)).Count;
+                LuaDLL.lua_pushboolean(l, 1);
+                LuaDLL.lua_pushinteger(l, n);
+                return 2;
+            }
+            catch (Exception e)
+            {
+                return LuaObject.error(l, e);
+            }
         }
 
         static int Loader(IntPtr l)
