@@ -145,6 +145,7 @@ return M",
         net.Start();
         net.RegisterLuaHandler((LuaFunction)Lua("return require('main').Rec('connect')"),
             (LuaFunction)Lua("return require('main').Rec('disconnect')"), (LuaFunction)Lua("return require('main').Rec('recv')"));
+        Assert.Equal(-1, net.Connect("127.0.0.1", (ushort)TestEnv.FreePort()));
         int id = net.Connect("127.0.0.1", (ushort)((IPEndPoint)listener.LocalEndpoint).Port);
         var peer = listener.AcceptTcpClient();
         net.SetBackGroundHeartBeatInfo(id, 9);

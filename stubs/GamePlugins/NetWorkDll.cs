@@ -110,7 +110,7 @@ namespace GamePlugins
         {
             Net n = Get(p);
             int id = Interlocked.Increment(ref n.NextId);
-            return Open(n, id, ip, port, Timeout.Infinite) ? id : -1;
+            return Open(n, id, ip, port, Timeout.Infinite, false) ? id : -1;
         }
 
         /// <summary>Returns the connection id at once; connect(id, ok) tells the outcome. The timeout is in milliseconds.</summary>
@@ -118,7 +118,7 @@ namespace GamePlugins
         {
             Net n = Get(p);
             int id = Interlocked.Increment(ref n.NextId);
-            Task.Run(() => Open(n, id, ip, port, (int)Math.Min(timeout, int.MaxValue)));
+            Task.Run(() => Open(n, id, ip, port, (int)Math.Min(timeout, int.MaxValue), true));
             return id;
         }
 
@@ -151,7 +151,7 @@ namespace GamePlugins
         /// <summary>Received data reach Lua as strings, so no protocol object is held that could be given back.</summary>
         public static void NetWork_ReuseProtocal(IntPtr p) { }
 
-        static bool Open(Net n, int id, string ip, ushort port, int timeout)
+        static bool Open(Net n, int id, string ip, ushort port, int timeout, bool async)
         {
             var s = new Socket(SocketType.Stream, ProtocolType.Tcp);
             bool ok = false;
@@ -165,7 +165,7 @@ namespace GamePlugins
             // The connection is read only once its connect event is queued, so connect(id) comes before receive(id).
             lock (n.Conns)
             {
-                n.Events.Enqueue((Connected, new object[] { id, ok }));
+                if (ok || async) n.Events.Enqueue((Connected, new object[] { id, ok }));
                 if (ok) n.Conns[id] = s;
             }
             return ok;
