@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using behaviac;
 using SLua;
 using Xunit;
@@ -39,6 +40,29 @@ public class BehaviacTests
         var ret = (object[])run.call(children);
         Assert.Equal((long)EBTStatus.BT_FAILURE, ret[0]);
         Assert.Equal(1L, ret[1]);
+        svr.luaState.Dispose();
+    }
+
+    [Fact]
+    public void NodesNamedForAResultGiveItToLua()
+    {
+        var svr = NewSvr();
+        var run = (LuaFunction)svr.luaState.doString(
+            "return function(children)\n" +
+            "  return (behaviac.Sequence():SequenceUpdate(behaviac.Agent(), behaviac.EBTStatus.BT_RUNNING, 0, children))\n" +
+            "end");
+        var childrenField = typeof(BehaviorNode).GetField("m_children", BindingFlags.NonPublic | BindingFlags.Instance);
+        EBTStatus Run(BehaviorNode node, params BehaviorNode[] children)
+        {
+            ((List<BehaviorNode>)childrenField.GetValue(node)).AddRange(children);   // as a loaded tree gives them
+            return (EBTStatus)(long)run.call(new List<BehaviorTask> { TaskOf(node, new CompositeTask()) });
+        }
+        Assert.Equal(EBTStatus.BT_FAILURE, Run(new False()));
+        Assert.Equal(EBTStatus.BT_FAILURE, Run(new Or(), new False()));
+        Assert.Equal(EBTStatus.BT_SUCCESS, Run(new Or(), new False(), new True()));
+        Assert.Equal(EBTStatus.BT_SUCCESS, Run(new DecoratorAlwaysSuccess(), new False()));
+        Assert.Equal(EBTStatus.BT_FAILURE, Run(new DecoratorAlwaysFailure(), new True()));
+        Assert.Equal(EBTStatus.BT_RUNNING, Run(new DecoratorAlwaysRunning(), new True()));
         svr.luaState.Dispose();
     }
 

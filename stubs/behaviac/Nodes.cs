@@ -172,8 +172,15 @@ namespace behaviac
     public abstract class ConditionBase : BehaviorNode { }
     public class Condition : ConditionBase { }
     public class True : ConditionBase { }
-    public class False : ConditionBase { }
-    public class Or : ConditionBase { }
+    public class False : ConditionBase
+    {
+        protected internal override EBTStatus Update(Agent pAgent, BehaviorTask task) { return EBTStatus.BT_FAILURE; }
+    }
+
+    public class Or : ConditionBase
+    {
+        protected internal override EBTStatus Update(Agent pAgent, BehaviorTask task) { return m_children.Exists(c => c.Evaluate(pAgent)) ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE; }
+    }
 
     public class And : ConditionBase
     {
@@ -217,9 +224,20 @@ namespace behaviac
         }
     }
 
-    public class DecoratorAlwaysFailure : DecoratorNode { }
-    public class DecoratorAlwaysRunning : DecoratorNode { }
-    public class DecoratorAlwaysSuccess : DecoratorNode { }
+    public class DecoratorAlwaysFailure : DecoratorNode
+    {
+        protected override EBTStatus Decorate(EBTStatus status) { return EBTStatus.BT_FAILURE; }
+    }
+
+    public class DecoratorAlwaysRunning : DecoratorNode
+    {
+        protected override EBTStatus Decorate(EBTStatus status) { return EBTStatus.BT_RUNNING; }
+    }
+
+    public class DecoratorAlwaysSuccess : DecoratorNode
+    {
+        protected override EBTStatus Decorate(EBTStatus status) { return EBTStatus.BT_SUCCESS; }
+    }
     public class DecoratorFrames : DecoratorNode { }
     public class DecoratorTime : DecoratorNode { }
     public class DecoratorLog : DecoratorNode { }
