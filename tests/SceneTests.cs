@@ -225,6 +225,24 @@ public class SceneTests
     }
 
     [Fact]
+    public void ModelInstancesFromABundleEachKeepTheirOwnMainMaterial()
+    {
+        string dir = TestEnv.Start();
+        TestEnv.WriteBundle(System.IO.Path.Combine(dir, "StreamingAssets", "model", "hero.ab"), ("mat_hero", new byte[0]), ("mat_skin", new byte[0]),
+            ("hero", System.Text.Encoding.UTF8.GetBytes("{\"components\": [{\"type\": \"UnityEngine.SkinnedMeshRenderer\", \"sharedMaterials\": [\"@mat_hero\"]}, {\"type\": \"MaterialController\"}]}")),
+            ("hero_desc", System.Text.Encoding.UTF8.GetBytes("{\"mModelObj\": \"@hero\", \"mMaterial\": \"@mat_skin\"}")));
+        Application.streamingAssetsPath = System.IO.Path.Combine(dir, "StreamingAssets");
+        var desc = AssetManager.GetInstance().GetAssetObjWithType<ModelPrefabDesc>("model/hero.ab", "hero_desc");
+        Transform first = desc.CreateModelObj(), second = desc.CreateModelObj();
+        desc.ChangeAvatar(second, second);
+        Transform third = desc.CreateModelObj();
+        desc.ChangeAvatar(third, third);
+        Assert.Equal(new[] { "mat_hero (Instance)", "mat_skin(Clone)", "mat_skin(Clone)" }, System.Array.ConvertAll(new[] { first, second, third }, t => t.GetComponent<Renderer>().sharedMaterial.name));
+        Singleton<AssetManager>.DestroyInstance();
+        EngineLoop.Reset();
+    }
+
+    [Fact]
     public void DepthCameraHelperRendersItsDepthMapFromBehindTheLightEachUpdate()
     {
         string dir = TestEnv.Start();

@@ -230,18 +230,32 @@ namespace UnityEngine
             return go.GetComponent(GetType());
         }
 
-        /// <summary>Copies the serialized state of one component into another of the same type.</summary>
+        /// <summary>Copies the serialized state of one component into another of the same type: public and SerializeField
+        /// fields, not delegates (the stand-in's own engine types serialize their fields, as the engine does its state).</summary>
         internal static void CopyFields(object from, object to, Dictionary<Object, Object> map)
         {
             for (Type t = from.GetType(); t != null && t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly) continue;
-                    object v = f.GetValue(from);
-                    Object o = v as Object, mapped;
-                    if (!ReferenceEquals(o, null) && map.TryGetValue(o, out mapped)) v = mapped;
-                    f.SetValue(to, v);
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || typeof(Delegate).IsAssignableFrom(f.FieldType)
+                        || !f.IsPublic && !f.IsDefined(typeof(SerializeField)) && t.Assembly != typeof(Component).Assembly) continue;
+                    f.SetValue(to, Copied(f.GetValue(from), map));
                 }
+        }
+
+        /// <summary>A serialized value as the copy gets it: an object of the copied hierarchy is its copy; lists, arrays
+        /// and other class values are new ones.</summary>
+        static object Copied(object v, Dictionary<Object, Object> map)
+        {
+            Object o = v as Object, mapped;
+            if (!ReferenceEquals(o, null)) return map.TryGetValue(o, out mapped) ? mapped : o;
+            if (v == null || v is string || v.GetType().IsValueType) return v;
+            object copy = v is Array ? ((Array)v).Clone() : Activator.CreateInstance(v.GetType(), true);
+            IList list = copy as IList;
+            if (list == null) CopyFields(v, copy, map);
+            else if (v is Array) for (int i = 0; i < list.Count; i++) list[i] = Copied(list[i], map);
+            else foreach (object x in (IList)v) list.Add(Copied(x, map));
+            return copy;
         }
     }
 
@@ -266,8 +280,8 @@ namespace UnityEngine
 
     public partial class MonoBehaviour : Behaviour
     {
-        internal bool m_Awoken;
-        internal bool m_Started;
+        [NonSerialized] internal bool m_Awoken;
+        [NonSerialized] internal bool m_Started;
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
         public void StopCoroutine(Coroutine routine) { EngineLoop.StopCoroutine(routine); }
