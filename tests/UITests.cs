@@ -69,6 +69,39 @@ public class UITests
     }
 
     [Fact]
+    public void InfiniteScrollViewsFromABundledPrefabEachScrollTheirOwnCells()
+    {
+        string dir = TestEnv.Start();
+        string cells = string.Join(", ", System.Linq.Enumerable.Repeat("{'components': [{'type': 'UnityEngine.RectTransform', 'sizeDelta': {'x': 100, 'y': 100}}]}", 7));
+        string list = "{'components': [{'type': 'UnityEngine.RectTransform', 'sizeDelta': {'x': 100, 'y': 500}}, {'type': 'UnityEngine.UI.ScrollRect', 'viewport': './viewport', 'content': './viewport/content'}, {'type': 'InfiniteScrollView'}],"
+            + " 'children': [{'name': 'viewport', 'components': [{'type': 'UnityEngine.RectTransform', 'anchorMin': {'x': 0, 'y': 0}, 'anchorMax': {'x': 1, 'y': 1}, 'sizeDelta': {'x': 0, 'y': 0}}],"
+            + " 'children': [{'name': 'content', 'components': [{'type': 'UnityEngine.RectTransform', 'sizeDelta': {'x': 100, 'y': 0}}, {'type': 'UnityEngine.UI.VerticalLayoutGroup'}, {'type': 'UnityEngine.UI.ContentSizeFitter', 'verticalFit': 'PreferredSize'}], 'children': [" + cells + "]}]}]}";
+        Bundle(dir, "ui/ui_list.ab", ("ui_list", Encoding.UTF8.GetBytes(list.Replace('\'', '"'))), ("ui_list_desc", Encoding.UTF8.GetBytes("{\"mUIPrefab\": \"@ui_list\"}")));
+        List<string>[] calls = { new List<string>(), new List<string>() };
+        Transform[] views = new Transform[2];
+        for (int v = 0; v < 2; v++)
+        {
+            UIPrefabDesc desc;
+            views[v] = UIManager.GetInstance().CreateLayout("ui/ui_list.ab", "ui_list_desc", out desc);
+            InfiniteScrollView scroll = views[v].GetComponent<InfiniteScrollView>();
+            List<string> log = calls[v];
+            for (int i = 0; i < 7; i++) { int cell = i; scroll.RegiseterGameObjectIndexChange(index => log.Add(cell + ":" + index)); }
+            scroll.Init();
+            scroll.SetMaxItemCount(100);
+            scroll.ResetSV();
+        }
+        calls[0].Clear();
+        calls[1].Clear();
+        Drag(views[0].gameObject, 0, 250);
+        Assert.Equal("0:8 1:9", string.Join(" ", calls[0]));
+        Assert.Empty(calls[1]);
+        Assert.Equal(900, ((RectTransform)views[0].Find("viewport/content")).rect.height);
+        Assert.Equal(700, ((RectTransform)views[1].Find("viewport/content")).rect.height);
+        EngineLoop.Reset();
+        Singleton<AssetManager>.DestroyInstance();
+    }
+
+    [Fact]
     public void ChildFillRectStartsANewColumnAtTheParentsHeight()
     {
         EngineLoop.Reset();

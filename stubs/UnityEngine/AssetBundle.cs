@@ -3,8 +3,9 @@
 // the entry's bytes; a Texture2D or Sprite reads its size from a PNG entry. An entry holding a JSON object describes
 // a serialized object as the engine's serializer would restore it: a ScriptableObject's fields by name, or a prefab
 // ({"name", "active", "components": [{"type", members...}], "children": [...]}); a string "@name" refers to another
-// asset of the bundle. Any other asset is a blank placeholder object named by the entry (art, sounds and fonts are
-// not reproduced).
+// asset of the bundle, and in a prefab "./path" to the object at that path from the prefab's root (resolved in each
+// instance). Any other asset is a blank placeholder object named by the entry (art, sounds and fonts are not
+// reproduced).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -83,8 +84,10 @@ namespace UnityEngine
             if (o != null && type != typeof(TextAsset) && data.Length > 0 && data[0] == (byte)'{')
                 using (JsonDocument doc = JsonDocument.Parse(data))
                 {
-                    if (o is GameObject) BuildPrefab((GameObject)o, doc.RootElement);
-                    else Fill(o, doc.RootElement);
+                    List<(Component, JsonElement)> fills = new List<(Component, JsonElement)>();
+                    if (o is GameObject) BuildPrefab((GameObject)o, doc.RootElement, fills);
+                    else Fill(o, doc.RootElement, null);
+                    foreach ((Component c, JsonElement e) in fills) Fill(c, e, (GameObject)o);
                 }
             return o;
         }
@@ -113,7 +116,8 @@ namespace UnityEngine
             return o;
         }
 
-        void BuildPrefab(GameObject go, JsonElement e)
+        /// <summary>Builds the prefab's objects and components; their members are filled once the whole prefab stands.</summary>
+        void BuildPrefab(GameObject go, JsonElement e, List<(Component, JsonElement)> fills)
         {
             JsonElement v;
             if (e.TryGetProperty("name", out v)) go.name = v.GetString();
@@ -121,15 +125,14 @@ namespace UnityEngine
                 foreach (JsonElement c in v.EnumerateArray())
                 {
                     Type t = FindType(c.GetProperty("type").GetString());
-                    Component comp = go.GetComponent(t) ?? go.AddComponent(t);
-                    Fill(comp, c);
+                    fills.Add((go.GetComponent(t) ?? go.AddComponent(t), c));
                 }
             if (e.TryGetProperty("children", out v))
                 foreach (JsonElement c in v.EnumerateArray())
                 {
                     GameObject child = go.transform is RectTransform ? new GameObject("GameObject", typeof(RectTransform)) : new GameObject("GameObject");
                     child.transform.SetParent(go.transform, false);
-                    BuildPrefab(child, c);
+                    BuildPrefab(child, c, fills);
                 }
             if (e.TryGetProperty("active", out v)) go.SetActive(v.GetBoolean());
         }
@@ -145,7 +148,7 @@ namespace UnityEngine
         }
 
         /// <summary>Sets the serialized fields (public, or marked SerializeField) and settable properties named in the JSON.</summary>
-        void Fill(object target, JsonElement e)
+        void Fill(object target, JsonElement e, GameObject prefab)
         {
             foreach (JsonProperty p in e.EnumerateObject())
             {
@@ -153,15 +156,17 @@ namespace UnityEngine
                 System.Reflection.FieldInfo f = null;
                 for (Type t = target.GetType(); t != null && f == null; t = t.BaseType)
                     f = t.GetField(p.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                if (f != null) { f.SetValue(target, Value(p.Value, f.FieldType)); continue; }
+                if (f != null) { f.SetValue(target, Value(p.Value, f.FieldType, prefab)); continue; }
                 System.Reflection.PropertyInfo pi = target.GetType().GetProperty(p.Name);
-                if (pi != null && pi.CanWrite) pi.SetValue(target, Value(p.Value, pi.PropertyType));
+                if (pi != null && pi.CanWrite) pi.SetValue(target, Value(p.Value, pi.PropertyType, prefab));
             }
         }
 
-        object Value(JsonElement e, Type t)
+        object Value(JsonElement e, Type t, GameObject prefab)
         {
             if (e.ValueKind == JsonValueKind.Null) return null;
+            Transform inPrefab = prefab != null && typeof(Object).IsAssignableFrom(t) && e.GetString().StartsWith("./") ? prefab.transform.Find(e.GetString().Substring(2)) : null;
+            if (inPrefab != null) return t == typeof(GameObject) ? inPrefab.gameObject : inPrefab.GetComponent(t);
             if (typeof(Object).IsAssignableFrom(t)) return LoadAsset(e.GetString().StartsWith("@") ? e.GetString().Substring(1) : e.GetString(), t);
             if (t == typeof(string)) return e.GetString();
             if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
@@ -170,14 +175,14 @@ namespace UnityEngine
             {
                 Type et = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
                 System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(et));
-                foreach (JsonElement x in e.EnumerateArray()) list.Add(Value(x, et));
+                foreach (JsonElement x in e.EnumerateArray()) list.Add(Value(x, et, prefab));
                 if (!t.IsArray) return list;
                 Array arr = Array.CreateInstance(et, list.Count);
                 list.CopyTo(arr, 0);
                 return arr;
             }
             object o = Activator.CreateInstance(t, true);
-            Fill(o, e);
+            Fill(o, e, prefab);
             return o;
         }
 
