@@ -80,7 +80,7 @@ public class StartupTests
     }
 
     [Fact]
-    public void UpdateFlowDownloadsTheNewFilesBeforeLoading()
+    public void UpdateFlowDownloadsTheNewFilesBeforeLoadingAndGivesUpOnAFileLargerThanListed()
     {
         string dir = TestEnv.Start();
         var logs = new List<string>();
@@ -90,9 +90,10 @@ public class StartupTests
         Directory.CreateDirectory(Path.Combine(root, "android", "dl"));
         byte[] bundle = System.Text.Encoding.UTF8.GetBytes("bundle bytes");
         File.WriteAllBytes(Path.Combine(root, "android", "dl", "ui.ab"), bundle);
+        File.WriteAllBytes(Path.Combine(root, "android", "dl", "big.ab"), bundle);
         File.WriteAllText(Path.Combine(root, "android", "versionx"), "7");
         string crc = GameTool.GetCRC32(bundle, bundle.Length, 0xFFFFFFFF).ToString();
-        File.WriteAllBytes(Path.Combine(root, "android", "filelistx2_7.db"), ZipUtility.ZipData(System.Text.Encoding.UTF8.GetBytes("ui.ab|dl/ui.ab|12|" + crc + "|0\n")));
+        File.WriteAllBytes(Path.Combine(root, "android", "filelistx2_7.db"), ZipUtility.ZipData(System.Text.Encoding.UTF8.GetBytes("ui.ab|dl/ui.ab|12|" + crc + "|0\nbig.ab|dl/big.ab|5|" + crc + "|0\n")));
         File.WriteAllBytes(Path.Combine(root, "android", "script_list_7.db"), ZipUtility.ZipData(System.Text.Encoding.UTF8.GetBytes("ui.ab\n")));
         using (var server = new TestEnv.FileServer(root))
         {
@@ -111,6 +112,9 @@ public class StartupTests
                 }
                 Assert.Equal(bundle, File.ReadAllBytes(Path.Combine(Application.persistentDataPath, "dl", "ui.ab")));
                 Assert.Equal(crc, AssetPathCache.GetInstance().GetFileCrc("ui.ab"));
+                // big.ab overflows its handler's buffer: each try ends in error, three tries, then the file is left out.
+                Assert.Equal(3, System.Linq.Enumerable.Count(server.Requests, r => r == "/android/dl/big.ab"));
+                Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "dl", "big.ab")));
             }
             finally
             {

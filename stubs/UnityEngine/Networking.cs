@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.dll): UnityWebRequest with a DownloadHandlerScript, doing a real HTTP
 // GET through HttpClient and handing the body to the handler (ReceiveContentLength, ReceiveData, CompleteContent)
-// on the main thread as it arrives.
+// on the main thread as it arrives; a handler that throws is logged and stops the request, which ends in error.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -117,7 +117,8 @@ namespace UnityEngine.Networking
                     byte[] chunk;
                     while (m_Chunks.TryDequeue(out chunk))
                     {
-                        if (dh != null && !m_Stop && !dh.Receive(chunk, chunk.Length)) m_Stop = true;
+                        try { if (dh != null && !m_Stop && !dh.Receive(chunk, chunk.Length)) m_Stop = true; }
+                        catch (Exception e) { Debug.LogException(e); m_Stop = true; }
                     }
                     if (!m_Finished || !m_Chunks.IsEmpty) return false;
                     m_Request.isError = m_Request.error != null;
