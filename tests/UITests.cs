@@ -254,6 +254,25 @@ public class UITests
     }
 
     [Fact]
+    public void UIEffectControllerInALayoutClipsToItsMaskOnceTheLayoutJoinsTheUIRoot()
+    {
+        EngineLoop.Reset();
+        UIManager.GetInstance().Start();
+        RectTransform view = NewRect("view", null, 200, 100);
+        view.gameObject.AddComponent<RectMask2D>();
+        GameObject effect = NewRect("effect", view, 0, 0).gameObject;
+        MeshRenderer renderer = effect.AddComponent<MeshRenderer>();
+        effect.AddComponent<UIEffectController>();
+        UIManager.GetInstance().AddToUIRoot(view);
+
+        MaterialPropertyBlock block = new MaterialPropertyBlock();
+        renderer.GetPropertyBlock(block);
+        Assert.Equal(new[] { -1f, -0.5f, 1f, 0.5f }, new[] { block.GetFloat("_MinX"), block.GetFloat("_MinY"), block.GetFloat("_MaxX"), block.GetFloat("_MaxY") });
+        EngineLoop.Reset();
+        Singleton<UIManager>.DestroyInstance();
+    }
+
+    [Fact]
     public void UIScenePoserFromLuaPutsItsUIAtTheMainCamerasScreenPointOfItsTarget()
     {
         EngineLoop.Reset();

@@ -90,7 +90,7 @@ namespace UnityEngine
                 rotation = rot;
             }
             if (p != null && gameObject.activeInHierarchy) EngineLoop.Activated(gameObject);
-            gameObject.SendMessage("OnTransformParentChanged");
+            foreach (Transform t in GetComponentsInChildren<Transform>(true)) t.gameObject.SendMessage("OnTransformParentChanged");
         }
 
         /// <summary>Finds a descendant by a path of child names separated by '/'; an empty path is the transform itself.</summary>
