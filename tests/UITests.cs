@@ -83,6 +83,24 @@ public class UITests
     }
 
     [Fact]
+    public void ContentSizeFitterTakesEachSizeFromTheLayoutElementsOfHighestPriority()
+    {
+        EngineLoop.Reset();
+        RectTransform label = NewRect("label", null, 0, 0);
+        Text text = label.gameObject.AddComponent<Text>();
+        text.font = new Font();
+        text.fontSize = 20;
+        text.text = "a long line of text";
+        label.gameObject.AddComponent<LayoutElement>().minWidth = 150;
+        label.gameObject.AddComponent<UILayoutElement>().maxWidth = 200;
+        ContentSizeFitter fitter = label.gameObject.AddComponent<ContentSizeFitter>();
+        fitter.horizontalFit = fitter.verticalFit = ContentSizeFitter.FitMode.PreferredSize;
+        EngineLoop.Frame();
+        // The width is the layout elements' (the text's 380 gives way); the height, which they leave unset, the text's wrapped in it.
+        Assert.Equal(new Vector2(150, 60), label.rect.size);
+    }
+
+    [Fact]
     public void UIPosSorterOrdersChildrenByZ()
     {
         EngineLoop.Reset();

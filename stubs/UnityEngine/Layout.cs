@@ -15,6 +15,7 @@ namespace UnityEngine.UI
         public virtual float minHeight { get; set; } = -1;
         public virtual float preferredWidth { get; set; } = -1;
         public virtual float preferredHeight { get; set; } = -1;
+        public virtual int layoutPriority { get; set; } = 1;
     }
 
     public abstract class LayoutGroup : UIBehaviour, ILayoutElement
@@ -39,6 +40,7 @@ namespace UnityEngine.UI
         public virtual float minHeight { get { return preferredHeight; } }
         public abstract float preferredWidth { get; }
         public abstract float preferredHeight { get; }
+        public virtual int layoutPriority { get { return 0; } }
 
         internal abstract void SetLayout();
 
@@ -147,7 +149,7 @@ namespace UnityEngine.UI
         public FitMode horizontalFit { get; set; }
         public FitMode verticalFit { get; set; }
 
-        /// <summary>Sets the size on each fitted axis to the largest min (or preferred) size of the object's layout elements.</summary>
+        /// <summary>Sets the size on each fitted axis to the object's min size, or the larger of its min and preferred sizes.</summary>
         internal void SetLayout()
         {
             Fit(RectTransform.Axis.Horizontal, horizontalFit);
@@ -158,15 +160,24 @@ namespace UnityEngine.UI
         {
             if (mode == FitMode.Unconstrained) return;
             bool h = axis == RectTransform.Axis.Horizontal;
-            float size = 0;
+            float min = Property(e => h ? e.minWidth : e.minHeight);
+            float size = mode == FitMode.MinSize ? min : Math.Max(min, Property(e => h ? e.preferredWidth : e.preferredHeight));
+            ((RectTransform)transform).SetSizeWithCurrentAnchors(axis, size);
+        }
+
+        /// <summary>The largest value (0 if none) among the enabled layout elements of the highest layoutPriority that give one; a value below 0 gives none.</summary>
+        float Property(Func<ILayoutElement, float> property)
+        {
+            float value = 0;
+            int priority = int.MinValue;
             foreach (ILayoutElement e in GetComponents<ILayoutElement>())
             {
                 Behaviour b = e as Behaviour;
-                if (b != null && !b.isActiveAndEnabled) continue;
-                float min = h ? e.minWidth : e.minHeight;
-                size = Math.Max(size, mode == FitMode.MinSize ? min : Math.Max(min, h ? e.preferredWidth : e.preferredHeight));
+                if ((b != null && !b.isActiveAndEnabled) || e.layoutPriority < priority || property(e) < 0) continue;
+                value = e.layoutPriority > priority ? property(e) : Math.Max(value, property(e));
+                priority = e.layoutPriority;
             }
-            ((RectTransform)transform).SetSizeWithCurrentAnchors(axis, size);
+            return value;
         }
     }
 

@@ -347,6 +347,7 @@ namespace UnityEngine.UI
         float preferredWidth { get; }
         float minHeight { get; }
         float preferredHeight { get; }
+        int layoutPriority { get; }
     }
 
     public abstract class Graphic : UIBehaviour
@@ -496,6 +497,7 @@ namespace UnityEngine.UI
         public virtual float minHeight { get { return 0; } }
         public virtual float preferredWidth { get { return sprite == null ? 0 : sprite.rect.width; } }
         public virtual float preferredHeight { get { return sprite == null ? 0 : sprite.rect.height; } }
+        public virtual int layoutPriority { get { return 0; } }
 
         protected override void OnPopulateMesh(VertexHelper vh)
         {
@@ -563,6 +565,7 @@ namespace UnityEngine.UI
         {
             get { return cachedTextGeneratorForLayout.GetPreferredHeight(m_Text, GetGenerationSettings(new Vector2(GetPixelAdjustedRect().size.x, 0))) / pixelsPerUnit; }
         }
+        public virtual int layoutPriority { get { return 0; } }
 
         protected override void OnPopulateMesh(VertexHelper toFill)
         {
