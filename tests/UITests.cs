@@ -190,9 +190,9 @@ public class UITests
         return new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, (byte)w, 0, 0, 0, (byte)h };
     }
 
-    static void Click(GameObject target, Vector2 position)
+    static void Click(GameObject target, Vector2 position, Camera camera = null)
     {
-        PointerEventData e = new PointerEventData(EventSystem.current) { position = position, pointerCurrentRaycast = new RaycastResult { gameObject = target } };
+        PointerEventData e = new PointerEventData(EventSystem.current) { position = position, pointerCurrentRaycast = new RaycastResult { gameObject = target }, pressEventCamera = camera };
         ExecuteEvents.Execute(target, e, ExecuteEvents.pointerClickHandler);
     }
 
@@ -256,16 +256,18 @@ public class UITests
         button.anchoredPosition = new Vector2(100, 100);
         button.gameObject.AddComponent<Image>();
         List<string> log = new List<string>();
-        ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button");
+        ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button " + x + " " + y);
         RectTransform cover = NewRect("mask", root, 1280, 720);
         cover.gameObject.AddComponent<Image>();
         GuideTouchMask mask = cover.gameObject.AddComponent<GuideTouchMask>();
         mask.onClick = () => log.Add("mask");
         mask.SetTarget(button.gameObject);
 
-        Click(mask.gameObject, new Vector2(1.2f, 1.2f));
-        Click(mask.gameObject, new Vector2(-1f, 1f));
-        Assert.Equal(new[] { "mask", "button" }, log);
+        // Taps in screen pixels through the UI camera: one on the button (centred 100 canvas pixels up and right of the screen's centre), one beside the hole.
+        Camera camera = GameObject.Find("_UICamera").GetComponent<Camera>();
+        Click(mask.gameObject, new Vector2(760, 480), camera);
+        Click(mask.gameObject, new Vector2(520, 480), camera);
+        Assert.Equal(new[] { "mask", "button 760 480" }, log);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
         Singleton<UIManager>.DestroyInstance();

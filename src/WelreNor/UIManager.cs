@@ -26,6 +26,8 @@ namespace WelreNor
             mCanvas = mUIRoot.AddComponent<Canvas>();
             Object.DontDestroyOnLoad(mUIRoot);
             GameObject cam = new GameObject("_UICamera");
+            // The camera stands back so that the canvas fills its 60 degree view: a canvas pixel is a screen pixel.
+            cam.transform.position = new Vector3(0, 0, -Screen.height * 0.005f / (float)System.Math.Tan(30f * Mathf.Deg2Rad));
             mUICamera = cam.AddComponent<Camera>();
             Object.DontDestroyOnLoad(cam);
         }

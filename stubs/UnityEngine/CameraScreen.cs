@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.dll): Camera.WorldToScreenPoint, projecting through the camera's
-// view and projection matrices onto its target texture or the screen, in pixels from the bottom-left.
+// view and projection matrices onto its target texture or the screen, in pixels from the bottom-left, and its inverse
+// ScreenToWorldPoint.
 namespace UnityEngine
 {
     public sealed partial class Camera
@@ -12,6 +13,16 @@ namespace UnityEngine
             float width = targetTexture != null ? targetTexture.width : Screen.width;
             float height = targetTexture != null ? targetTexture.height : Screen.height;
             return new Vector3((ndc.x + 1f) * 0.5f * width, (ndc.y + 1f) * 0.5f * height, -view.z);
+        }
+
+        /// <summary>The world point at pixel x, y and z world units in front of the camera.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            Matrix4x4 projection = projectionMatrix;
+            float width = targetTexture != null ? targetTexture.width : Screen.width;
+            float height = targetTexture != null ? targetTexture.height : Screen.height;
+            Vector3 view = new Vector3((position.x / width * 2f - 1f) / projection.m00, (position.y / height * 2f - 1f) / projection.m11, 1f) * position.z;
+            return transform.position + transform.rotation * view;
         }
     }
 }

@@ -3,7 +3,8 @@
 // by CanvasUpdateRegistry once a frame after LateUpdate (a dirty graphic's OnPopulateMesh fills a VertexHelper whose
 // mesh goes to its CanvasRenderer), a plain TextGenerator (one quad per character, a square of the font size; rich
 // text <color> and <quad> honoured, other tags drawn as nothing), sprite UVs (Sprites.DataUtility) and
-// RectTransformUtility. The stand-in's screen space is the canvas's world space: no camera projects anything.
+// RectTransformUtility (a screen point goes through the camera onto the rect's plane; without a camera, as on an
+// overlay canvas, screen pixels are world units).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -212,10 +213,13 @@ namespace UnityEngine
 
     public static class RectTransformUtility
     {
-        /// <summary>The stand-in's canvases lie in screen space (world units are screen pixels), where a UI camera would put them, so the camera adds nothing.</summary>
+        /// <summary>Where the screen point's ray meets the rect's plane, in the rect's space: the ray runs from the camera through the pixel, or without a camera along +z from the point.</summary>
         public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
         {
-            localPoint = rect.InverseTransformPoint(screenPoint);
+            Vector3 origin = cam != null ? cam.transform.position : (Vector3)screenPoint;
+            Vector3 direction = cam != null ? cam.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, 1f)) - origin : Vector3.forward;
+            Vector3 normal = rect.rotation * Vector3.forward;
+            localPoint = rect.InverseTransformPoint(origin + direction * (Vector3.Dot(rect.position - origin, normal) / Vector3.Dot(direction, normal)));
             return true;
         }
 
