@@ -116,6 +116,24 @@ public class UITests
     }
 
     [Fact]
+    public void ContentSizeFitterTakesEachSizeFromTheLayoutElementsOfHighestPriority()
+    {
+        EngineLoop.Reset();
+        RectTransform label = NewRect("label", null, 0, 0);
+        Text text = label.gameObject.AddComponent<Text>();
+        text.font = new Font();
+        text.fontSize = 20;
+        text.text = "a long line of text";
+        label.gameObject.AddComponent<LayoutElement>().minWidth = 150;
+        label.gameObject.AddComponent<UILayoutElement>().maxWidth = 200;
+        ContentSizeFitter fitter = label.gameObject.AddComponent<ContentSizeFitter>();
+        fitter.horizontalFit = fitter.verticalFit = ContentSizeFitter.FitMode.PreferredSize;
+        EngineLoop.Frame();
+        // The width is the layout elements' (the text's 380 gives way); the height, which they leave unset, the text's wrapped in it.
+        Assert.Equal(new Vector2(150, 60), label.rect.size);
+    }
+
+    [Fact]
     public void UIPosSorterOrdersChildrenByZ()
     {
         EngineLoop.Reset();
@@ -205,9 +223,9 @@ public class UITests
         return new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 0, (byte)w, 0, 0, 0, (byte)h };
     }
 
-    static void Click(GameObject target, Vector2 position)
+    static void Click(GameObject target, Vector2 position, Camera camera = null)
     {
-        PointerEventData e = new PointerEventData(EventSystem.current) { position = position, pointerCurrentRaycast = new RaycastResult { gameObject = target } };
+        PointerEventData e = new PointerEventData(EventSystem.current) { position = position, pointerCurrentRaycast = new RaycastResult { gameObject = target }, pressEventCamera = camera };
         ExecuteEvents.Execute(target, e, ExecuteEvents.pointerClickHandler);
     }
 
@@ -272,18 +290,39 @@ public class UITests
         button.anchoredPosition = new Vector2(100, 100);
         button.gameObject.AddComponent<Image>();
         List<string> log = new List<string>();
-        ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button");
+        ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button " + x + " " + y);
         RectTransform cover = NewRect("mask", root, 1280, 720);
         cover.gameObject.AddComponent<Image>();
         GuideTouchMask mask = cover.gameObject.AddComponent<GuideTouchMask>();
         mask.onClick = () => log.Add("mask");
         mask.SetTarget(button.gameObject);
 
-        Click(mask.gameObject, new Vector2(1.2f, 1.2f));
-        Click(mask.gameObject, new Vector2(-1f, 1f));
-        Assert.Equal(new[] { "mask", "button" }, log);
+        // Taps in screen pixels through the UI camera: one on the button (centred 100 canvas pixels up and right of the screen's centre), one beside the hole.
+        Camera camera = GameObject.Find("_UICamera").GetComponent<Camera>();
+        Click(mask.gameObject, new Vector2(760, 480), camera);
+        Click(mask.gameObject, new Vector2(520, 480), camera);
+        Assert.Equal(new[] { "mask", "button 760 480" }, log);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
+        Singleton<UIManager>.DestroyInstance();
+    }
+
+    [Fact]
+    public void UIEffectControllerInALayoutClipsToItsMaskOnceTheLayoutJoinsTheUIRoot()
+    {
+        EngineLoop.Reset();
+        UIManager.GetInstance().Start();
+        RectTransform view = NewRect("view", null, 200, 100);
+        view.gameObject.AddComponent<RectMask2D>();
+        GameObject effect = NewRect("effect", view, 0, 0).gameObject;
+        MeshRenderer renderer = effect.AddComponent<MeshRenderer>();
+        effect.AddComponent<UIEffectController>();
+        UIManager.GetInstance().AddToUIRoot(view);
+
+        MaterialPropertyBlock block = new MaterialPropertyBlock();
+        renderer.GetPropertyBlock(block);
+        Assert.Equal(new[] { -1f, -0.5f, 1f, 0.5f }, new[] { block.GetFloat("_MinX"), block.GetFloat("_MinY"), block.GetFloat("_MaxX"), block.GetFloat("_MaxY") });
+        EngineLoop.Reset();
         Singleton<UIManager>.DestroyInstance();
     }
 
