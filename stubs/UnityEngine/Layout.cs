@@ -173,8 +173,10 @@ namespace UnityEngine.UI
             foreach (ILayoutElement e in GetComponents<ILayoutElement>())
             {
                 Behaviour b = e as Behaviour;
-                if ((b != null && !b.isActiveAndEnabled) || e.layoutPriority < priority || property(e) < 0) continue;
-                value = e.layoutPriority > priority ? property(e) : Math.Max(value, property(e));
+                if ((b != null && !b.isActiveAndEnabled) || e.layoutPriority < priority) continue;
+                float v = property(e);
+                if (v < 0) continue;
+                value = e.layoutPriority > priority ? v : Math.Max(value, v);
                 priority = e.layoutPriority;
             }
             return value;

@@ -51,7 +51,7 @@ namespace UnityEngine
             get
             {
                 float near = 0.3f, far = 1000f;
-                float aspect = targetTexture != null ? (float)targetTexture.width / targetTexture.height : (float)Screen.width / Screen.height;
+                float aspect = (float)pixelWidth / pixelHeight;
                 float f = 1f / (float)System.Math.Tan(30f * Mathf.Deg2Rad);
                 return new Matrix4x4 { m00 = f / aspect, m11 = f, m22 = -(far + near) / (far - near), m23 = -2f * far * near / (far - near), m32 = -1f };
             }
