@@ -81,6 +81,7 @@ return M",
         Assert.True(sm.CallFunction("Get", out ret));
         Assert.Equal("mod", ret);
         Assert.False(sm.CallFunction("Missing"));
+        sm.OnUpdate();
         Assert.Equal(3L, Convert.ToInt64(Lua("return require('config/items').count")));
 
         sm.StopGC();

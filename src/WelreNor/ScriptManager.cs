@@ -239,7 +239,7 @@ namespace WelreNor
 
         public void OnUpdate()
         {
-            if (this.mLoadFinish)
+            if (this.mLoadFinish && this.mLuaUpdateFunc != null)
             {
                 this.mLuaUpdateFunc.call();
             }
