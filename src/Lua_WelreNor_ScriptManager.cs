@@ -181,18 +181,6 @@ public class Lua_WelreNor_ScriptManager : LuaObject
                 pushValue(l, ok);
                 return 2;
             }
-            if (matchType(l, argc, 2, typeof(string), typeof(object)))
-            {
-                WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-                string code;
-                checkType(l, 2, out code);
-                object arg;
-                checkType<object>(l, 3, out arg);
-                bool ok = self.CallFunction(code, arg);
-                pushValue(l, true);
-                pushValue(l, ok);
-                return 2;
-            }
             if (matchType(l, argc, 2, typeof(string), typeof(LuaOut)))
             {
                 WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
@@ -204,6 +192,18 @@ public class Lua_WelreNor_ScriptManager : LuaObject
                 pushValue(l, ok);
                 pushValue(l, result);
                 return 3;
+            }
+            if (matchType(l, argc, 2, typeof(string), typeof(object)))
+            {
+                WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
+                string code;
+                checkType(l, 2, out code);
+                object arg;
+                checkType<object>(l, 3, out arg);
+                bool ok = self.CallFunction(code, arg);
+                pushValue(l, true);
+                pushValue(l, ok);
+                return 2;
             }
             if (argc == 4)
             {

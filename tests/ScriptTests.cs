@@ -81,6 +81,8 @@ return M",
         Assert.True(sm.CallFunction("Get", out ret));
         Assert.Equal("mod", ret);
         Assert.False(sm.CallFunction("Missing"));
+        Lua_WelreNor_ScriptManager.reg(sm.GetLuaState().L);
+        Assert.Equal("mod", Lua("local ok, r = WelreNor.ScriptManager.GetInstance():CallFunction('Get', Slua.out) return r"));
         sm.OnUpdate();
         Assert.Equal(3L, Convert.ToInt64(Lua("return require('config/items').count")));
 

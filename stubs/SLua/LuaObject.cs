@@ -238,7 +238,7 @@ namespace SLua
 
         static bool matchType(IntPtr l, int p, Type t)
         {
-            if (t == typeof(object) || t == typeof(LuaOut)) return true;
+            if (t == typeof(object)) return true;
             LuaTypes lt = (LuaTypes)LuaDLL.lua_type(l, p);
             switch (lt)
             {

@@ -1,5 +1,6 @@
 // Replacement for the SLua runtime (SLua's LuaState, LuaSvr, LuaTable, LuaFunction, LuaThreadWrapper) on native
-// Lua 5.4. `require` is served by the static loaderDelegate; errors go to the static errorDelegate.
+// Lua 5.4. `require` is served by the static loaderDelegate; errors go to the static errorDelegate. Slua.out is the
+// marker a Lua caller passes for an out parameter.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -149,6 +150,10 @@ return wrap, path, newclass, add, finish, objmt, udcache, traceback
             refPath = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             refWrap = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             LuaObject.ErrorHandler = refTraceback;
+            LuaDLL.lua_newtable(L);
+            LuaObject.pushValue(L, new LuaOut());
+            LuaDLL.lua_setfield(L, -2, "out");
+            LuaDLL.lua_setglobal(L, "Slua");
         }
 
         /// <summary>The state that owns l, which may be one of its coroutine threads.</summary>
