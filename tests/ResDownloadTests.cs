@@ -43,8 +43,9 @@ public class ResDownloadTests
         Write(Path.Combine(web, "versionx"), "7", false);
         Write(Path.Combine(web, "files", "good.ab"), "fresh", false);
         Write(Path.Combine(web, "files", "bad.ab"), "xyz", false);
+        Write(Path.Combine(web, "files", "busy.ab"), "busy", false);
         Write(Path.Combine(web, "filelistx2_7.db"), "same.ab|files/same.ab|4|" + Crc("same") + "|0\n" +
-            "good.ab|files/good.ab|5|" + Crc("fresh") + "|5\nbad.ab|files/bad.ab|3|12345|0\n" +
+            "good.ab|files/good.ab|5|" + Crc("fresh") + "|5\nbad.ab|files/bad.ab|3|12345|0\nbusy.ab|files/busy.ab|4|" + Crc("busy") + "|0\n" +
             "evil.ab|../evil.ab|3|" + Crc("xyz") + "|9\n");
         Write(Path.Combine(dir, "StreamingAssets", "filelist.db"), "same.ab|files/same.ab|4|" + Crc("same") + "|0\n");
         using var server = new TestEnv.FileServer(Path.Combine(dir, "web"));
@@ -62,20 +63,22 @@ public class ResDownloadTests
         mgr.StartCompareFileList();
         Assert.True(TestEnv.RunUntil(() => mgr.IsCompareFileListFinish));
         Assert.True(mgr.IsCompareFileListSuccess);
-        Assert.Equal(new[] { "bad.ab", "good.ab" }, mgr.GetDownLoadList().OrderBy(s => s));
-        Assert.Equal(8, mgr.GetDownloadLenByPriority(0));
+        Assert.Equal(new[] { "bad.ab", "busy.ab", "good.ab" }, mgr.GetDownLoadList().OrderBy(s => s));
+        Assert.Equal(12, mgr.GetDownloadLenByPriority(0));
         Assert.Equal(5, mgr.GetDownloadLenByPriority(5));
 
+        // busy.ab can't be saved where a folder stands: it fails and the other files are still saved.
+        Directory.CreateDirectory(AssetConfig.PersistentDataPath + "files/busy.ab");
         mgr.SetTreadNum(3);
         mgr.StartDownload(0);
-        Assert.Equal(2, mgr.DownloadTotalNum);
+        Assert.Equal(3, mgr.DownloadTotalNum);
         Assert.True(TestEnv.RunUntil(() => mgr.DownloadCurNum == mgr.DownloadTotalNum));
         Assert.Equal("fresh", File.ReadAllText(AssetConfig.PersistentDataPath + "files/good.ab"));
         Assert.Equal(Crc("fresh"), cache.GetFileCrc("good.ab"));
         Assert.Null(cache.GetFileCrc("bad.ab"));
         Assert.Equal(3, server.Requests.Count(r => r == "/android/files/bad.ab"));
         Assert.False(File.Exists(AssetConfig.PersistentDataPath + "files/bad.ab"));
-        Assert.Equal(new[] { "bad.ab" }, mgr.GetDownLoadList());
+        Assert.Equal(new[] { "bad.ab", "busy.ab" }, mgr.GetDownLoadList().OrderBy(s => s));
         Assert.False(File.Exists(Path.Combine(dir, "evil.ab")));
 
         string saved = ScriptManager.ScriptListSavePath;

@@ -239,8 +239,16 @@ namespace WelreNor
 					if (task.data != null)
 					{
 						string fileSavePath = AssetConfig.PersistentDataPath + task.filePath;
-						File.WriteAllBytes(fileSavePath, task.data);
-						task.result = true;
+						try
+						{
+							File.WriteAllBytes(fileSavePath, task.data);
+							task.result = true;
+						}
+						catch (Exception e)
+						{
+							Debug.LogWarning(e.Message);
+							task.result = false;
+						}
 						task.data = null;
 					}
 					else
