@@ -96,6 +96,18 @@ public class ResDownloadTests
         Done();
     }
 
+    class CancelledHandler : ResDownloadHandler
+    {
+        public CancelledHandler() : base(new byte[4], 4, 0) { Cancel(); }
+        public bool Receive() { return ReceiveData(new byte[] { 1 }, 1); }
+    }
+
+    [Fact]
+    public void CancelledHandlerStopsTheDownload()
+    {
+        Assert.False(new CancelledHandler().Receive());
+    }
+
     [Fact]
     public void FailingVersionUrlGivesUpAfterThreeTries()
     {

@@ -57,7 +57,7 @@ namespace WelreNor
 
 		protected override bool ReceiveData(byte[] data, int dataLength)
 		{
-			if (data == null || data.Length < 1)
+			if (mIsCancel || data == null || data.Length < 1)
 			{
 				return false;
 			}
