@@ -90,6 +90,7 @@ public class ResDownloadTests
             mgr.StartGetScriptList();
             Assert.True(TestEnv.RunUntil(() => mgr.IsGetScriptListFinish));
             mgr.StartCheckScriptList();
+            Assert.True(mgr.IsCheckScriptListFinish);
             Assert.Equal(names.Contains("bad"), !File.Exists(saved));
         }
         Assert.Equal(File.ReadAllBytes(Path.Combine(web, "script_list_7.db")), File.ReadAllBytes(saved));

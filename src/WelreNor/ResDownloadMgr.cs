@@ -277,6 +277,7 @@ namespace WelreNor
 
 		public void StartCheckScriptList()
 		{
+			IsCheckScriptListFinish = false;
 			var content = ZipUtility.UnzipData(mScriptListData);
 			using (var stream = new StreamReader(new MemoryStream(content)))
 			{
@@ -293,11 +294,13 @@ namespace WelreNor
 					var crc = Singleton<AssetPathCache>.Instance.GetFileCrc(txt);
 					if (string.IsNullOrEmpty(crc))
 					{
+						IsCheckScriptListFinish = true;
 						return;
 					}
 				}
 				string scriptListSavePath = ScriptManager.ScriptListSavePath;
 				File.WriteAllBytes(scriptListSavePath, mScriptListData);
+				IsCheckScriptListFinish = true;
 			}
 		}
 
