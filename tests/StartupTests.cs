@@ -85,6 +85,17 @@ public class StartupTests
     }
 
     [Fact]
+    public void MissingStreamingAssetIsNotLoaded()
+    {
+        TestEnv.Start();
+        var info = new StreamingAssetInfo("splash/missing.png");
+        info.LoadAssetAsync();
+        Assert.True(TestEnv.RunUntil(() => info.State != StreamingAssetInfo.AssetState.Loading));
+        Assert.True(info.IsUnloaded());
+        EngineLoop.Reset();
+    }
+
+    [Fact]
     public void UpdateFlowDownloadsTheNewFilesBeforeLoadingAndGivesUpOnAFileLargerThanListed()
     {
         string dir = TestEnv.Start();

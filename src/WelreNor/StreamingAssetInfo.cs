@@ -8,7 +8,7 @@ namespace WelreNor
 {
     /// <summary>
     /// Loads one file under StreamingAssets through WWW and keeps it until unloaded. State goes
-    /// Unload, then Loading, then Loaded, and back to Unload on unload.
+    /// Unload, then Loading, then Loaded, and back to Unload on unload or a failed load.
     /// </summary>
     [DoNotToLua]
     public class StreamingAssetInfo 
@@ -58,7 +58,12 @@ namespace WelreNor
 
             try
             {
-                if (mWWW.isDone)
+                if (!string.IsNullOrEmpty(mWWW.error))
+                {
+                    Debug.LogError("StreamingAssetInfo._LoadAssetAsync(): " + mWWW.error);
+                    _Unload();
+                }
+                else if (mWWW.isDone)
                 {
                     State = AssetState.Loaded;
                 }
