@@ -71,8 +71,7 @@ namespace WelreNor
             catch (Exception ex)
             {
                 Debug.LogError("StreamingAssetInfo._LoadAssetAsync(): " + ex.ToString());
-                mWWW.Dispose();
-                mWWW = null;
+                _Unload();
             }
         }
 
