@@ -59,6 +59,28 @@ public class StartupTests
     }
 
     [Fact]
+    public void ServerInfoThatIsNotJsonAsksToRetry()
+    {
+        string dir = TestEnv.Start();
+        var logs = new List<string>();
+        Application.LogCallback record = (text, trace, type) => logs.Add(text);
+        Application.logMessageReceived += record;
+        File.WriteAllText(Path.Combine(dir, "server_info.json"), "not json");
+        using var server = new TestEnv.FileServer(dir);
+        TestEnv.ShippedAssetsWith(dir, ("RootUrl", server.Url + "server_info.json"));
+        try
+        {
+            new GameObject("WelreNor").AddComponent<WelreNor.WelreNor>();
+            Assert.True(TestEnv.RunUntil(() => logs.Exists(l => l.StartsWith("MsgBox: "))));
+        }
+        finally
+        {
+            Application.logMessageReceived -= record;
+            EngineLoop.Reset();
+        }
+    }
+
+    [Fact]
     public void SplashShowsItsPictureThenFadesOutDuringInit()
     {
         string dir = TestEnv.Start();

@@ -94,6 +94,7 @@ namespace WelreNor
             if (!JsonConverter.ParseJson(data, ref serverData))
             {
                 Debug.LogError("GetServerInfoState: Parse ServerConfig Error!");
+                OnHttpGetFail("Parse Error");
                 return;
             }
 
