@@ -75,6 +75,8 @@ public class ServicesTests
         Assert.True(ZipUtility.UnzipFile(zip, Path.Combine(dir, "unpacked")));
         Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "unpacked", "src", "a.txt")));
         Assert.Equal("B", File.ReadAllText(Path.Combine(dir, "unpacked", "src", "sub", "b.txt")));
+        Assert.True(ZipUtility.ZipFileList(new[] { Path.Combine(dir, "src") }, zip, "pw"));
+        Assert.Equal("A", Encoding.UTF8.GetString(ZipUtility.GetUnzipData(ZipUtility.CreateZipFile(File.ReadAllBytes(zip), "pw"), "src/a.txt")));
 
         string plain = Path.Combine(dir, "plain.zip");
         using (var z = System.IO.Compression.ZipFile.Open(plain, System.IO.Compression.ZipArchiveMode.Create))

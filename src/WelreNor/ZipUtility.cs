@@ -324,12 +324,20 @@ namespace WelreNor
         {
             var msg = new MemoryStream(zipData);
             var zipFile = new ZipFile(msg);
+            if (!string.IsNullOrEmpty(psw))
+            {
+                zipFile.Password = psw;
+            }
             return zipFile;
         }
 
         [SLua.DoNotToLuaAttribute]
         public static byte[] GetUnzipData(ZipFile zipFile, string fileName, string psw = null)
         {
+            if (!string.IsNullOrEmpty(psw))
+            {
+                zipFile.Password = psw;
+            }
             var zipEntry = zipFile.GetEntry(fileName);
             if (zipEntry != null)
             {
