@@ -352,6 +352,7 @@ namespace WelreNor
                 {
                     offset += read;
                 }
+                stream.Dispose();
                 return bytes;
             }
             return null;
