@@ -104,6 +104,7 @@ namespace WelreNor
                 }
                 if (!flag)
                 {
+                    zipOutputStream.Close();
                     return false;
                 }
             }
