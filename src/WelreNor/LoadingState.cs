@@ -98,7 +98,7 @@ namespace WelreNor
         }
         private void RefreshLoading()
         {
-            var percent = (float)mResLoadCurNum / (float)mResLoadAllNum;
+            var percent = mResLoadAllNum > 0 ? (float)mResLoadCurNum / (float)mResLoadAllNum : 1f;
             Singleton<InitModule>.Instance.GInitLoadingView.SetLoadingPercent(percent);
         }
     }
