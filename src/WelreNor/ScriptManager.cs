@@ -173,6 +173,10 @@ namespace WelreNor
             if (loadSuccess == false)
             {
                 Debug.LogError("ScriptManager: Load Script From Bundle Error!");
+                foreach (var kv in loadingIdDic)
+                {
+                    Singleton<AssetManager>.Instance.UnLoad(kv.Key);
+                }
             }
             else
             {
