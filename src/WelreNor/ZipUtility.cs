@@ -104,6 +104,7 @@ namespace WelreNor
                 }
                 if (!flag)
                 {
+                    zipOutputStream.Close();
                     return false;
                 }
             }
@@ -324,12 +325,20 @@ namespace WelreNor
         {
             var msg = new MemoryStream(zipData);
             var zipFile = new ZipFile(msg);
+            if (!string.IsNullOrEmpty(psw))
+            {
+                zipFile.Password = psw;
+            }
             return zipFile;
         }
 
         [SLua.DoNotToLuaAttribute]
         public static byte[] GetUnzipData(ZipFile zipFile, string fileName, string psw = null)
         {
+            if (!string.IsNullOrEmpty(psw))
+            {
+                zipFile.Password = psw;
+            }
             var zipEntry = zipFile.GetEntry(fileName);
             if (zipEntry != null)
             {
@@ -344,6 +353,7 @@ namespace WelreNor
                 {
                     offset += read;
                 }
+                stream.Dispose();
                 return bytes;
             }
             return null;
