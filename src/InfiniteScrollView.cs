@@ -306,7 +306,7 @@ public class InfiniteScrollView : MonoBehaviour
                 float extent = 0;
                 for (int i = mFirstItemIndex + mChildCount; i > maxItemCount; i--)
                 {
-                    var realIndex = GetRealIndex(i);
+                    var realIndex = GetRealIndex(i - 1);
                     var curItemTran = GetItem(realIndex);
                     extent += curItemTran.sizeDelta.y;
                     MoveToPrevious_Y(curItemTran);
@@ -527,7 +527,7 @@ public class InfiniteScrollView : MonoBehaviour
                 }
                 else
                 {
-                    preItemTran = GetItem((mMaxItemCount - i + 1) % mChildCount);
+                    preItemTran = GetItem((mMaxItemCount - i) % mChildCount);
 
                     pos.x = itemTran.anchoredPosition.x;
                     pos.y = preItemTran.anchoredPosition.y + mResetInfo.spacingY + preItemTran.sizeDelta.y;
@@ -754,7 +754,7 @@ public class InfiniteScrollView : MonoBehaviour
     }
     int GetRealIndex(int showIndex)
     {
-        return mFirstItemIndex % mActiveItemCount;
+        return showIndex % mChildCount;
     }
 
     //获得顶部对象
@@ -933,14 +933,14 @@ public class InfiniteScrollView : MonoBehaviour
             var line = mFirstItemIndex / mGridLayoutGroup.constraintCount;
             var itemSizeDeltaY = mResetInfo.itemSizeDelta.y;
 
-            mLayoutGroup.padding.top = (int)(line * (mResetInfo.padding.top + itemSizeDeltaY) + mResetInfo.spacingY);
+            mLayoutGroup.padding.top = (int)(mResetInfo.padding.top + line * (itemSizeDeltaY + mResetInfo.spacingY));
         }
         else if (mLayoutGroupType == LayoutGroupType.Vertical)
         {
             var line = mFirstItemIndex;
             var itemSizeDeltaY = mResetInfo.itemSizeDelta.y;
 
-            mLayoutGroup.padding.top = (int)(line * (mResetInfo.padding.top + itemSizeDeltaY) + mResetInfo.spacingY);
+            mLayoutGroup.padding.top = (int)(mResetInfo.padding.top + line * (itemSizeDeltaY + mResetInfo.spacingY));
         }
     }
 

@@ -19,53 +19,82 @@ public class UITests
         return rt;
     }
 
-    static void Drag(GameObject target, float fromY, float toY)
+    static void Drag(GameObject target, float fromY, float toY, float toX = 0)
     {
         PointerEventData e = new PointerEventData(null) { position = new Vector2(0, fromY) };
         ExecuteEvents.Execute(target, e, ExecuteEvents.beginDragHandler);
-        e.position = new Vector2(0, toY);
+        e.position = new Vector2(toX, toY);
         ExecuteEvents.Execute(target, e, ExecuteEvents.dragHandler);
         EngineLoop.Frame();
     }
 
-    [Fact]
-    public void InfiniteScrollViewReusesItsCellsWhileScrolling()
+    /// <summary>A list of 100-unit cells in a view of the given size, its content laid out by T (set up by setup) and fitted; each cell logs "cell:index".</summary>
+    static InfiniteScrollView NewList<T>(float width, float height, int cells, int maxCount, List<string> calls, System.Action<T> setup = null) where T : LayoutGroup
     {
         EngineLoop.Reset();
-        RectTransform view = NewRect("list", null, 100, 500);
+        RectTransform view = NewRect("list", null, width, height);
         ScrollRect scroll = view.gameObject.AddComponent<ScrollRect>();
         RectTransform viewport = NewRect("viewport", view, 0, 0);
         viewport.anchorMin = Vector2.zero;
         viewport.anchorMax = Vector2.one;
         RectTransform content = NewRect("content", viewport, 100, 0);
-        content.gameObject.AddComponent<VerticalLayoutGroup>();
-        content.gameObject.AddComponent<ContentSizeFitter>().verticalFit = ContentSizeFitter.FitMode.PreferredSize;
+        T group = content.gameObject.AddComponent<T>();
+        if (setup != null) setup(group);
+        ContentSizeFitter fitter = content.gameObject.AddComponent<ContentSizeFitter>();
+        fitter.horizontalFit = fitter.verticalFit = ContentSizeFitter.FitMode.PreferredSize;
         scroll.content = content;
         scroll.viewport = viewport;
         InfiniteScrollView list = view.gameObject.AddComponent<InfiniteScrollView>();
-        List<string> calls = new List<string>();
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < cells; i++)
         {
             NewRect("cell" + i, content, 100, 100);
             int cell = i;
             list.RegiseterGameObjectIndexChange(index => calls.Add(cell + ":" + index));
         }
         list.Init();
-        list.SetMaxItemCount(100);
+        list.SetMaxItemCount(maxCount);
         list.ResetSV();
+        return list;
+    }
+
+    [Fact]
+    public void InfiniteScrollViewReusesItsCellsWhileScrolling()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView list = NewList<VerticalLayoutGroup>(100, 500, 7, 100, calls);
+        RectTransform content = list.GetComponent<ScrollRect>().content;
         Assert.Equal("0:1 1:2 2:3 3:4 4:5 5:6 6:7", string.Join(" ", calls));
 
         calls.Clear();
-        Drag(view.gameObject, 0, 250);
+        Drag(list.gameObject, 0, 250);
         Assert.Equal("0:8 1:9", string.Join(" ", calls));
         Assert.Equal(7, content.childCount);
         Assert.Equal("cell2", content.GetChild(0).gameObject.name);
         Assert.Equal(900, content.rect.height);
 
         calls.Clear();
-        Drag(view.gameObject, 250, 0);
+        Drag(list.gameObject, 250, 0);
         Assert.Equal("1:2 0:1", string.Join(" ", calls));
         Assert.Equal("cell0", content.GetChild(0).gameObject.name);
+    }
+
+    [Fact]
+    public void InfiniteScrollViewShrinkingWhileScrolledAndShowingAnItemNearTheEndPlaceTheRightCells()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView list = NewList<VerticalLayoutGroup>(100, 500, 7, 100, calls, g => g.padding.top = 10);
+        RectTransform content = list.GetComponent<ScrollRect>().content;
+        Drag(list.gameObject, 0, 350);
+        calls.Clear();
+        // Items 3..9 shown; with 9 items the last cell (cell2) goes back to the top as item 2, the padding over it 10 + 2 cells.
+        list.SetMaxItemCount(9);
+        EngineLoop.Frame();
+        Assert.Equal("2:3", string.Join(" ", calls));
+        Assert.Equal("cell2", content.GetChild(0).gameObject.name);
+        Assert.Equal(910, content.rect.height);
+        // Items 2..8 placed up from the bottom: item 8 (cell1) at the foot, item 7 (cell0) one cell above it.
+        list.ShowItemInTop(5);
+        Assert.Equal(-760, ((RectTransform)content.Find("cell0")).anchoredPosition.y);
     }
 
     [Fact]
