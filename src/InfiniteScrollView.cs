@@ -109,6 +109,7 @@ public class InfiniteScrollView : MonoBehaviour
         {
             mResetInfo.spacingX = mGridLayoutGroup.spacing.x;
             mResetInfo.spacingY = mGridLayoutGroup.spacing.y;
+            ResetExtent();
         }
         else if (mLayoutGroup.GetType() == typeof(HorizontalLayoutGroup))
         {
@@ -153,14 +154,14 @@ public class InfiniteScrollView : MonoBehaviour
                 {
                     if (mFirstItemIndex + mChildCount >= mMaxItemCount) return;
 
-                    while (mContentTran.anchoredPosition.x + mExtentX < -mActiveChildrenList[0].sizeDelta.x)
+                    while (mContentTran.anchoredPosition.x + mExtentX < -mActiveChildrenList[0].sizeDelta.x && mFirstItemIndex + mChildCount < mMaxItemCount)
                     {
                         for (int i = 0; i < mGridLayoutGroup.constraintCount; i++)
                         {
                             var itemTran = mActiveChildrenList[0];
                             MoveToNext_X(itemTran);
                         }
-                        ChangeExtentX(mActiveChildrenList[0].sizeDelta.x);
+                        ChangeExtentX(mActiveChildrenList[0].sizeDelta.x + mResetInfo.spacingX);
                     }
                 }
                 //向右
@@ -176,7 +177,7 @@ public class InfiniteScrollView : MonoBehaviour
                             var itemTran = mActiveChildrenList[lastIndex];
                             MoveToPrevious_X(itemTran);
                         }
-                        ChangeExtentX(-mActiveChildrenList[0].sizeDelta.x);
+                        ChangeExtentX(-mActiveChildrenList[0].sizeDelta.x - mResetInfo.spacingX);
                     }
                 }
             }
@@ -230,7 +231,7 @@ public class InfiniteScrollView : MonoBehaviour
                 {
                     var itemTran = mActiveChildrenList[0];
                     MoveToNext_X(itemTran);
-                    ChangeExtentX(itemTran.sizeDelta.x);
+                    ChangeExtentX(itemTran.sizeDelta.x + mResetInfo.spacingX);
                 }
             }
             //向右
@@ -243,7 +244,7 @@ public class InfiniteScrollView : MonoBehaviour
                     int lastIndex = mActiveChildrenList.Count - 1;
                     var itemTran = mActiveChildrenList[lastIndex];
                     MoveToPrevious_X(itemTran);
-                    ChangeExtentX(-itemTran.sizeDelta.x);
+                    ChangeExtentX(-itemTran.sizeDelta.x - mResetInfo.spacingX);
                 }
             }
         }

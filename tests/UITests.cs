@@ -28,8 +28,8 @@ public class UITests
         EngineLoop.Frame();
     }
 
-    /// <summary>A list of 100-unit cells in a view of the given size, its content laid out by T (set up by setup) and fitted; each cell logs "cell:index".</summary>
-    static InfiniteScrollView NewList<T>(float width, float height, int cells, int maxCount, List<string> calls, System.Action<T> setup = null) where T : LayoutGroup
+    /// <summary>A list of 100-unit cells in a view of the given size, its content laid out by T (set up by setup) and fitted, then reset to the top unless told not to; each cell logs "cell:index".</summary>
+    static InfiniteScrollView NewList<T>(float width, float height, int cells, int maxCount, List<string> calls, System.Action<T> setup = null, bool reset = true) where T : LayoutGroup
     {
         EngineLoop.Reset();
         RectTransform view = NewRect("list", null, width, height);
@@ -53,7 +53,7 @@ public class UITests
         }
         list.Init();
         list.SetMaxItemCount(maxCount);
-        list.ResetSV();
+        if (reset) list.ResetSV();
         return list;
     }
 
@@ -95,6 +95,24 @@ public class UITests
         // Items 2..8 placed up from the bottom: item 8 (cell1) at the foot, item 7 (cell0) one cell above it.
         list.ShowItemInTop(5);
         Assert.Equal(-760, ((RectTransform)content.Find("cell0")).anchoredPosition.y);
+    }
+
+    [Fact]
+    public void InfiniteScrollViewRowsAndGridsKeepTheirSpacingPaddingAndEndWhileRecycling()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView row = NewList<HorizontalLayoutGroup>(500, 100, 7, 100, calls, g => g.spacing = 10);
+        Drag(row.gameObject, 0, 0, -250);
+        Assert.Equal(220 + 700 + 60, row.GetComponent<ScrollRect>().content.rect.width);
+
+        InfiniteScrollView grid = NewList<GridLayoutGroup>(200, 300, 8, 100, calls, g => { g.constraint = GridLayoutGroup.Constraint.FixedColumnCount; g.padding.top = 10; }, false);
+        Drag(grid.gameObject, 0, 150);
+        Assert.Equal(110 + 400, grid.GetComponent<ScrollRect>().content.rect.height);
+
+        grid = NewList<GridLayoutGroup>(300, 200, 8, 10, calls, g => { g.constraint = GridLayoutGroup.Constraint.FixedRowCount; g.startAxis = GridLayoutGroup.Axis.Vertical; });
+        calls.Clear();
+        Drag(grid.gameObject, 0, 0, -350);
+        Assert.Equal("0:9 1:10", string.Join(" ", calls));
     }
 
     [Fact]
