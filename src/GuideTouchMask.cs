@@ -120,7 +120,6 @@ public class GuideTouchMask : MonoBehaviour, IPointerClickHandler, IPointerDownH
 				onClick();
 			}
 			
-			PassEvent<ISubmitHandler>(eventData, ExecuteEvents.submitHandler);
 			PassEvent<IPointerClickHandler>(eventData, ExecuteEvents.pointerClickHandler);	
 		}
 	}

@@ -338,6 +338,7 @@ public class UITests
         button.gameObject.AddComponent<Image>();
         List<string> log = new List<string>();
         ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button " + x + " " + y);
+        SubmitEventTriggerListener.Get(button).onSubmit = () => log.Add("submit");
         RectTransform cover = NewRect("mask", root, 1280, 720);
         cover.gameObject.AddComponent<Image>();
         GuideTouchMask mask = cover.gameObject.AddComponent<GuideTouchMask>();
@@ -345,6 +346,7 @@ public class UITests
         mask.SetTarget(button.gameObject);
 
         // Taps in screen pixels through the UI camera: one on the button (centred 100 canvas pixels up and right of the screen's centre), one beside the hole.
+        // The tap reaches the button as a click only, as it would with no mask (a button handling submit too would fire twice).
         Camera camera = GameObject.Find("_UICamera").GetComponent<Camera>();
         Click(mask.gameObject, new Vector2(760, 480), camera);
         Click(mask.gameObject, new Vector2(520, 480), camera);
