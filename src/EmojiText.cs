@@ -292,7 +292,6 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
                     AddUIVertexQuadEx(mTempVerts);
                 }
             }
-            AddQuad(toFill);
         }
         else
         {

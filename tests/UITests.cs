@@ -301,6 +301,17 @@ public class UITests
         Click(text.gameObject, new Vector2(100, 10));
         Click(text.gameObject, new Vector2(-110, 10));
         Assert.Equal(new[] { 1 }, links);
+
+        // On a pixel-perfect canvas, a text whose top falls between pixels draws each glyph once.
+        RectTransform canvas = NewRect("canvas", null, 0, 0);
+        canvas.gameObject.AddComponent<Canvas>().pixelPerfect = true;
+        rect = NewRect("name", canvas, 100, 41);
+        NewRect("emoji", rect, 0, 0).gameObject.AddComponent<EmojiTextModifyer>();
+        text = rect.gameObject.AddComponent<EmojiText>();
+        text.font = new Font();
+        text.text = "ab";
+        EngineLoop.Frame();
+        Assert.Equal(8, text.canvasRenderer.GetMesh().vertices.Length);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
     }

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's UI (UnityEngine.UI.dll and the UI parts of UnityEngine.dll): Canvas, CanvasRenderer
 // (holds what would be drawn), UIVertex, VertexHelper, the graphics (Graphic, MaskableGraphic, Image, Text) rebuilt
 // by CanvasUpdateRegistry once a frame after LateUpdate (a dirty graphic's OnPopulateMesh fills a VertexHelper whose
-// mesh goes to its CanvasRenderer), a plain TextGenerator (one quad per character, a square of the font size; rich
+// mesh goes to its CanvasRenderer; points pixel-adjusted on a pixel-perfect canvas), a plain TextGenerator (one quad per character, a square of the font size; rich
 // text <color> and <quad> honoured, other tags drawn as nothing), sprite UVs (Sprites.DataUtility) and
 // RectTransformUtility (a screen point goes through the camera onto the rect's plane; without a camera, as on an
 // overlay canvas, screen pixels are world units).
@@ -20,6 +20,7 @@ namespace UnityEngine
     public partial class Canvas : Behaviour
     {
         public float scaleFactor { get; set; } = 1f;
+        public bool pixelPerfect { get; set; }
     }
 
     public partial class CanvasRenderer : Component
@@ -397,7 +398,14 @@ namespace UnityEngine.UI
         public virtual Texture mainTexture { get { return s_WhiteTexture; } }
 
         public Rect GetPixelAdjustedRect() { return rectTransform.rect; }
-        public Vector2 PixelAdjustPoint(Vector2 point) { return point; }
+        /// <summary>On a pixel-perfect canvas the point moves onto whole screen pixels (world units, as on an overlay canvas).</summary>
+        public Vector2 PixelAdjustPoint(Vector2 point)
+        {
+            Canvas c = canvas;
+            if (c == null || !c.pixelPerfect) return point;
+            Vector3 w = transform.TransformPoint(point);
+            return transform.InverseTransformPoint(new Vector3(Mathf.Round(w.x), Mathf.Round(w.y), w.z));
+        }
 
         public virtual void SetAllDirty()
         {
