@@ -171,6 +171,7 @@ public class ImageText : Image
 		// Cleared first, so an empty path or a failed load leaves no atlas. mainTexture then falls
 		// back to the material texture or white.
 		atlasDesc = null;
+		SetAllDirty();
 
 		if (!string.IsNullOrEmpty(atlasBundlePath))
         {

@@ -332,6 +332,11 @@ public class UITests
         Assert.Equal(new[] { new Vector3(-50, -20), new Vector3(-50, 10), new Vector3(-30, 10), new Vector3(-30, -20), new Vector3(-28, -20), new Vector3(-28, 10), new Vector3(-4, 10), new Vector3(-4, -20) }, mesh.vertices);
         Assert.Equal(12, mesh.triangles.Length);
         Assert.Equal(46, number.preferredWidth);
+
+        Bundle(dir, "ui/ui_num_big.ab", ("ui_atlas_desc", Encoding.UTF8.GetBytes("{\"mSpriteList\": [\"@num_1\"]}")), ("num_1", Png(40, 30)));
+        number.atlasBundlePath = "ui/ui_num_big.ab";
+        EngineLoop.Frame();
+        Assert.Equal(new Vector3(-10, 10), number.canvasRenderer.GetMesh().vertices[2]);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
     }
