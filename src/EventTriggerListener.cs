@@ -77,11 +77,12 @@ public class EventTriggerListener : MonoBehaviour, IPointerDownHandler, IPointer
     }
 
     /// <summary>
-    /// Called by Invoke; onClick must still be set when it runs.
+    /// Called by Invoke; does nothing if onClick was cleared or touch switched off meanwhile.
     /// </summary>
     public virtual void InvokeClick()
     {
-        onClick();
+        if (touchEnable && null != onClick)
+            onClick();
     }
 
     public virtual void OnPointerDown(PointerEventData eventData)
