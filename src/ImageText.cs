@@ -49,6 +49,7 @@ public class ImageText : Image
         set
         {
             m_TextureName = value;
+            RefreshAtlas();
         }
     }
 
@@ -72,6 +73,7 @@ public class ImageText : Image
                     return;
                 m_Prefix = string.Empty;
                 SetVerticesDirty();
+                SetLayoutDirty();
             }
             else if (m_Prefix != value)
             {
@@ -99,6 +101,7 @@ public class ImageText : Image
                     return;
                 m_Text = string.Empty;
                 SetVerticesDirty();
+                SetLayoutDirty();
             }
             else if (m_Text != value)
             {
