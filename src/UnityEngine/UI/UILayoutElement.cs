@@ -19,15 +19,15 @@ namespace UnityEngine.UI
 				if (maxWidth > 0f)
 				{
 					float width = 0f;
-					LayoutElement[] elements = GetComponents<LayoutElement>();
+					ILayoutElement[] elements = GetComponents<ILayoutElement>();
 					for (int i = 0; i < elements.Length; i++)
 					{
-						if (elements[i] != this)
+						if ((object)elements[i] != this)
 						{
 							width = Mathf.Max(elements[i].minWidth, width);
 						}
 					}
-					// Takes the largest minWidth of the other layout elements, capped: maxWidth
+					// Takes the largest minWidth of the other layout providers, capped: maxWidth
 					// 200 with minWidth 250 gives 200, with 150 gives 150.
 					return Mathf.Min(maxWidth, width);
 				}
