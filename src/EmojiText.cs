@@ -553,6 +553,9 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
                     int emojiStartIndex = mEmojiStartIndex;
 
                     mEmojiCount.TryGetValue(emojiId, out emojiCount);
+                    // An id written with leading zeros or past a gap in the atlas ids has its frames counted here.
+                    if (emojiCount == 0)
+                        for (emojiCount = emojiStartIndex; atalsDesc.GetSprite(string.Format(mFormat, emojiId.PadLeft(4, '0'), emojiCount.ToString().PadLeft(3, '0'))) != null; emojiCount++) { }
                     string emojiName = string.Format(mFormat, emojiId.PadLeft(4, '0'), emojiStartIndex.ToString().PadLeft(3, '0'));
 
                     EmojiInfo emojiInfo = new EmojiInfo();
