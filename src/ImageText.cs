@@ -49,6 +49,7 @@ public class ImageText : Image
         set
         {
             m_TextureName = value;
+            RefreshAtlas();
         }
     }
 
@@ -72,6 +73,7 @@ public class ImageText : Image
                     return;
                 m_Prefix = string.Empty;
                 SetVerticesDirty();
+                SetLayoutDirty();
             }
             else if (m_Prefix != value)
             {
@@ -99,6 +101,7 @@ public class ImageText : Image
                     return;
                 m_Text = string.Empty;
                 SetVerticesDirty();
+                SetLayoutDirty();
             }
             else if (m_Text != value)
             {
@@ -171,6 +174,7 @@ public class ImageText : Image
 		// Cleared first, so an empty path or a failed load leaves no atlas. mainTexture then falls
 		// back to the material texture or white.
 		atlasDesc = null;
+		SetAllDirty();
 
 		if (!string.IsNullOrEmpty(atlasBundlePath))
         {

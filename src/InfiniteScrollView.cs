@@ -109,6 +109,7 @@ public class InfiniteScrollView : MonoBehaviour
         {
             mResetInfo.spacingX = mGridLayoutGroup.spacing.x;
             mResetInfo.spacingY = mGridLayoutGroup.spacing.y;
+            ResetExtent();
         }
         else if (mLayoutGroup.GetType() == typeof(HorizontalLayoutGroup))
         {
@@ -153,14 +154,14 @@ public class InfiniteScrollView : MonoBehaviour
                 {
                     if (mFirstItemIndex + mChildCount >= mMaxItemCount) return;
 
-                    while (mContentTran.anchoredPosition.x + mExtentX < -mActiveChildrenList[0].sizeDelta.x)
+                    while (mContentTran.anchoredPosition.x + mExtentX < -mActiveChildrenList[0].sizeDelta.x && mFirstItemIndex + mChildCount < mMaxItemCount)
                     {
                         for (int i = 0; i < mGridLayoutGroup.constraintCount; i++)
                         {
                             var itemTran = mActiveChildrenList[0];
                             MoveToNext_X(itemTran);
                         }
-                        ChangeExtentX(mActiveChildrenList[0].sizeDelta.x);
+                        ChangeExtentX(mActiveChildrenList[0].sizeDelta.x + mResetInfo.spacingX);
                     }
                 }
                 //向右
@@ -176,7 +177,7 @@ public class InfiniteScrollView : MonoBehaviour
                             var itemTran = mActiveChildrenList[lastIndex];
                             MoveToPrevious_X(itemTran);
                         }
-                        ChangeExtentX(-mActiveChildrenList[0].sizeDelta.x);
+                        ChangeExtentX(-mActiveChildrenList[0].sizeDelta.x - mResetInfo.spacingX);
                     }
                 }
             }
@@ -230,7 +231,7 @@ public class InfiniteScrollView : MonoBehaviour
                 {
                     var itemTran = mActiveChildrenList[0];
                     MoveToNext_X(itemTran);
-                    ChangeExtentX(itemTran.sizeDelta.x);
+                    ChangeExtentX(itemTran.sizeDelta.x + mResetInfo.spacingX);
                 }
             }
             //向右
@@ -243,7 +244,7 @@ public class InfiniteScrollView : MonoBehaviour
                     int lastIndex = mActiveChildrenList.Count - 1;
                     var itemTran = mActiveChildrenList[lastIndex];
                     MoveToPrevious_X(itemTran);
-                    ChangeExtentX(-itemTran.sizeDelta.x);
+                    ChangeExtentX(-itemTran.sizeDelta.x - mResetInfo.spacingX);
                 }
             }
         }
@@ -306,7 +307,7 @@ public class InfiniteScrollView : MonoBehaviour
                 float extent = 0;
                 for (int i = mFirstItemIndex + mChildCount; i > maxItemCount; i--)
                 {
-                    var realIndex = GetRealIndex(i);
+                    var realIndex = GetRealIndex(i - 1);
                     var curItemTran = GetItem(realIndex);
                     extent += curItemTran.sizeDelta.y;
                     MoveToPrevious_Y(curItemTran);
@@ -527,7 +528,7 @@ public class InfiniteScrollView : MonoBehaviour
                 }
                 else
                 {
-                    preItemTran = GetItem((mMaxItemCount - i + 1) % mChildCount);
+                    preItemTran = GetItem((mMaxItemCount - i) % mChildCount);
 
                     pos.x = itemTran.anchoredPosition.x;
                     pos.y = preItemTran.anchoredPosition.y + mResetInfo.spacingY + preItemTran.sizeDelta.y;
@@ -754,7 +755,7 @@ public class InfiniteScrollView : MonoBehaviour
     }
     int GetRealIndex(int showIndex)
     {
-        return mFirstItemIndex % mActiveItemCount;
+        return showIndex % mChildCount;
     }
 
     //获得顶部对象
@@ -933,14 +934,14 @@ public class InfiniteScrollView : MonoBehaviour
             var line = mFirstItemIndex / mGridLayoutGroup.constraintCount;
             var itemSizeDeltaY = mResetInfo.itemSizeDelta.y;
 
-            mLayoutGroup.padding.top = (int)(line * (mResetInfo.padding.top + itemSizeDeltaY) + mResetInfo.spacingY);
+            mLayoutGroup.padding.top = (int)(mResetInfo.padding.top + line * (itemSizeDeltaY + mResetInfo.spacingY));
         }
         else if (mLayoutGroupType == LayoutGroupType.Vertical)
         {
             var line = mFirstItemIndex;
             var itemSizeDeltaY = mResetInfo.itemSizeDelta.y;
 
-            mLayoutGroup.padding.top = (int)(line * (mResetInfo.padding.top + itemSizeDeltaY) + mResetInfo.spacingY);
+            mLayoutGroup.padding.top = (int)(mResetInfo.padding.top + line * (itemSizeDeltaY + mResetInfo.spacingY));
         }
     }
 

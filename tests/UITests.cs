@@ -19,53 +19,100 @@ public class UITests
         return rt;
     }
 
-    static void Drag(GameObject target, float fromY, float toY)
+    static void Drag(GameObject target, float fromY, float toY, float toX = 0)
     {
         PointerEventData e = new PointerEventData(null) { position = new Vector2(0, fromY) };
         ExecuteEvents.Execute(target, e, ExecuteEvents.beginDragHandler);
-        e.position = new Vector2(0, toY);
+        e.position = new Vector2(toX, toY);
         ExecuteEvents.Execute(target, e, ExecuteEvents.dragHandler);
         EngineLoop.Frame();
     }
 
-    [Fact]
-    public void InfiniteScrollViewReusesItsCellsWhileScrolling()
+    /// <summary>A list of 100-unit cells in a view of the given size, its content laid out by T (set up by setup) and fitted, then reset to the top unless told not to; each cell logs "cell:index".</summary>
+    static InfiniteScrollView NewList<T>(float width, float height, int cells, int maxCount, List<string> calls, System.Action<T> setup = null, bool reset = true) where T : LayoutGroup
     {
         EngineLoop.Reset();
-        RectTransform view = NewRect("list", null, 100, 500);
+        RectTransform view = NewRect("list", null, width, height);
         ScrollRect scroll = view.gameObject.AddComponent<ScrollRect>();
         RectTransform viewport = NewRect("viewport", view, 0, 0);
         viewport.anchorMin = Vector2.zero;
         viewport.anchorMax = Vector2.one;
         RectTransform content = NewRect("content", viewport, 100, 0);
-        content.gameObject.AddComponent<VerticalLayoutGroup>();
-        content.gameObject.AddComponent<ContentSizeFitter>().verticalFit = ContentSizeFitter.FitMode.PreferredSize;
+        T group = content.gameObject.AddComponent<T>();
+        if (setup != null) setup(group);
+        ContentSizeFitter fitter = content.gameObject.AddComponent<ContentSizeFitter>();
+        fitter.horizontalFit = fitter.verticalFit = ContentSizeFitter.FitMode.PreferredSize;
         scroll.content = content;
         scroll.viewport = viewport;
         InfiniteScrollView list = view.gameObject.AddComponent<InfiniteScrollView>();
-        List<string> calls = new List<string>();
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < cells; i++)
         {
             NewRect("cell" + i, content, 100, 100);
             int cell = i;
             list.RegiseterGameObjectIndexChange(index => calls.Add(cell + ":" + index));
         }
         list.Init();
-        list.SetMaxItemCount(100);
-        list.ResetSV();
+        list.SetMaxItemCount(maxCount);
+        if (reset) list.ResetSV();
+        return list;
+    }
+
+    [Fact]
+    public void InfiniteScrollViewReusesItsCellsWhileScrolling()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView list = NewList<VerticalLayoutGroup>(100, 500, 7, 100, calls);
+        RectTransform content = list.GetComponent<ScrollRect>().content;
         Assert.Equal("0:1 1:2 2:3 3:4 4:5 5:6 6:7", string.Join(" ", calls));
 
         calls.Clear();
-        Drag(view.gameObject, 0, 250);
+        Drag(list.gameObject, 0, 250);
         Assert.Equal("0:8 1:9", string.Join(" ", calls));
         Assert.Equal(7, content.childCount);
         Assert.Equal("cell2", content.GetChild(0).gameObject.name);
         Assert.Equal(900, content.rect.height);
 
         calls.Clear();
-        Drag(view.gameObject, 250, 0);
+        Drag(list.gameObject, 250, 0);
         Assert.Equal("1:2 0:1", string.Join(" ", calls));
         Assert.Equal("cell0", content.GetChild(0).gameObject.name);
+    }
+
+    [Fact]
+    public void InfiniteScrollViewShrinkingWhileScrolledAndShowingAnItemNearTheEndPlaceTheRightCells()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView list = NewList<VerticalLayoutGroup>(100, 500, 7, 100, calls, g => g.padding.top = 10);
+        RectTransform content = list.GetComponent<ScrollRect>().content;
+        Drag(list.gameObject, 0, 350);
+        calls.Clear();
+        // Items 3..9 shown; with 9 items the last cell (cell2) goes back to the top as item 2, the padding over it 10 + 2 cells.
+        list.SetMaxItemCount(9);
+        EngineLoop.Frame();
+        Assert.Equal("2:3", string.Join(" ", calls));
+        Assert.Equal("cell2", content.GetChild(0).gameObject.name);
+        Assert.Equal(910, content.rect.height);
+        // Items 2..8 placed up from the bottom: item 8 (cell1) at the foot, item 7 (cell0) one cell above it.
+        list.ShowItemInTop(5);
+        Assert.Equal(-760, ((RectTransform)content.Find("cell0")).anchoredPosition.y);
+    }
+
+    [Fact]
+    public void InfiniteScrollViewRowsAndGridsKeepTheirSpacingPaddingAndEndWhileRecycling()
+    {
+        List<string> calls = new List<string>();
+        InfiniteScrollView row = NewList<HorizontalLayoutGroup>(500, 100, 7, 100, calls, g => g.spacing = 10);
+        Drag(row.gameObject, 0, 0, -250);
+        Assert.Equal(220 + 700 + 60, row.GetComponent<ScrollRect>().content.rect.width);
+
+        InfiniteScrollView grid = NewList<GridLayoutGroup>(200, 300, 8, 100, calls, g => { g.constraint = GridLayoutGroup.Constraint.FixedColumnCount; g.padding.top = 10; }, false);
+        Drag(grid.gameObject, 0, 150);
+        Assert.Equal(110 + 400, grid.GetComponent<ScrollRect>().content.rect.height);
+
+        grid = NewList<GridLayoutGroup>(300, 200, 8, 10, calls, g => { g.constraint = GridLayoutGroup.Constraint.FixedRowCount; g.startAxis = GridLayoutGroup.Axis.Vertical; });
+        calls.Clear();
+        Drag(grid.gameObject, 0, 0, -350);
+        Assert.Equal("0:9 1:10", string.Join(" ", calls));
     }
 
     [Fact]
@@ -254,6 +301,17 @@ public class UITests
         Click(text.gameObject, new Vector2(100, 10));
         Click(text.gameObject, new Vector2(-110, 10));
         Assert.Equal(new[] { 1 }, links);
+
+        // On a pixel-perfect canvas, a text whose top falls between pixels draws each glyph once.
+        RectTransform canvas = NewRect("canvas", null, 0, 0);
+        canvas.gameObject.AddComponent<Canvas>().pixelPerfect = true;
+        rect = NewRect("name", canvas, 100, 41);
+        NewRect("emoji", rect, 0, 0).gameObject.AddComponent<EmojiTextModifyer>();
+        text = rect.gameObject.AddComponent<EmojiText>();
+        text.font = new Font();
+        text.text = "ab";
+        EngineLoop.Frame();
+        Assert.Equal(8, text.canvasRenderer.GetMesh().vertices.Length);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
     }
@@ -274,6 +332,11 @@ public class UITests
         Assert.Equal(new[] { new Vector3(-50, -20), new Vector3(-50, 10), new Vector3(-30, 10), new Vector3(-30, -20), new Vector3(-28, -20), new Vector3(-28, 10), new Vector3(-4, 10), new Vector3(-4, -20) }, mesh.vertices);
         Assert.Equal(12, mesh.triangles.Length);
         Assert.Equal(46, number.preferredWidth);
+
+        Bundle(dir, "ui/ui_num_big.ab", ("ui_atlas_desc", Encoding.UTF8.GetBytes("{\"mSpriteList\": [\"@num_1\"]}")), ("num_1", Png(40, 30)));
+        number.atlasBundlePath = "ui/ui_num_big.ab";
+        EngineLoop.Frame();
+        Assert.Equal(new Vector3(-10, 10), number.canvasRenderer.GetMesh().vertices[2]);
         EngineLoop.Reset();
         Singleton<AssetManager>.DestroyInstance();
     }
@@ -291,6 +354,7 @@ public class UITests
         button.gameObject.AddComponent<Image>();
         List<string> log = new List<string>();
         ClickEventTriggerListener.Get(button).onClick = (x, y) => log.Add("button " + x + " " + y);
+        SubmitEventTriggerListener.Get(button).onSubmit = () => log.Add("submit");
         RectTransform cover = NewRect("mask", root, 1280, 720);
         cover.gameObject.AddComponent<Image>();
         GuideTouchMask mask = cover.gameObject.AddComponent<GuideTouchMask>();
@@ -298,6 +362,7 @@ public class UITests
         mask.SetTarget(button.gameObject);
 
         // Taps in screen pixels through the UI camera: one on the button (centred 100 canvas pixels up and right of the screen's centre), one beside the hole.
+        // The tap reaches the button as a click only, as it would with no mask (a button handling submit too would fire twice).
         Camera camera = GameObject.Find("_UICamera").GetComponent<Camera>();
         Click(mask.gameObject, new Vector2(760, 480), camera);
         Click(mask.gameObject, new Vector2(520, 480), camera);
