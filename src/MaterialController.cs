@@ -69,7 +69,6 @@ public class MaterialController : MonoBehaviour
         mMainMaterial = mCurMaterials[0];
         
         RefreshUseMaterials();
-        mRenderer.materials = mCurMaterials;
     }
 
     void OnDestroy()

@@ -235,6 +235,7 @@ public class SceneTests
         var renderer = new GameObject("role", typeof(MeshRenderer)).GetComponent<Renderer>();
         renderer.sharedMaterials = new[] { new Material(new Shader { name = "Role/Main" }) { mainTexture = skin } };
         var ctrl = renderer.gameObject.AddComponent<MaterialController>();
+        Assert.Single(renderer.sharedMaterials);
 
         ctrl.SetCommonMaterial("flash", true);
         Material flash = renderer.sharedMaterials[1];
