@@ -215,8 +215,12 @@ public class MaterialController : MonoBehaviour
             // 释放材质资源，清空列表，恢复硬编码的材质引用
             for (int i = 0; i < mMaterialInfoList.Count; ++i)
             {
-                // destroy除硬编码部分的所有材质，保留硬编码的原有材质
-                if (!mMaterialInfoList[i].isOrg)
+                // 释放通用材质、destroy其余非硬编码材质，保留硬编码的原有材质
+                if (mMaterialInfoList[i].isCommon)
+                {
+                    MaterialManager.Instance.FreeMaterial(mMaterialInfoList[i].mat);
+                }
+                else if (!mMaterialInfoList[i].isOrg)
                 {
                     Destroy(mMaterialInfoList[i].mat);
                 }

@@ -248,6 +248,10 @@ public class SceneTests
         Assert.Equal(new Color(0f, 0f, 0f, 1f), flash.GetColor(id));
         ctrl.SetCommonMaterial("flash", false);
         Assert.Single(renderer.sharedMaterials);
+        ctrl.ClearAllMaterial(true);
+        int priority, slot;
+        Assert.Same(flash, MaterialManager.GetInstance().CreateMaterial("flash", out priority, out slot));
+        Assert.True(flash);
         EngineLoop.Reset();
         Singleton<MaterialManager>.DestroyInstance();
     }
