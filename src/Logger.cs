@@ -56,6 +56,11 @@ public class Logger : MonoBehaviour
         Application.logMessageReceived += HandleLog;
 	}
 
+    void OnDestroy()
+    {
+        Application.logMessageReceived -= HandleLog;
+    }
+
 	void Update()
 	{
         if (mLogMode == LogMode.File)
@@ -139,7 +144,8 @@ public class Logger : MonoBehaviour
             default:
                 break;
         }
-        if (check)
+        // Only the file and the screen use the entries; the screen shows the newest mLogScreenMaxNum.
+        if (check && (mLogMode == LogMode.File || mLogMode == LogMode.Screen))
         {
             LogInfo log = new LogInfo();
             log.level = type;
@@ -150,6 +156,8 @@ public class Logger : MonoBehaviour
             if (type == LogType.Error || type == LogType.Exception )
                 log.stack = stackTrace;
             mLogInfoList.Add(log);
+            if (mLogMode == LogMode.Screen && mLogInfoList.Count > mLogScreenMaxNum)
+                mLogInfoList.RemoveAt(0);
         }
     }
 

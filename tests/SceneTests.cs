@@ -188,6 +188,28 @@ public class SceneTests
     }
 
     [Fact]
+    public void LoggerKeepsOnlyTheLineItShowsAndHearsNothingOnceDestroyed()
+    {
+        TestEnv.Start();
+        GameConfig.Init();
+        GameConfig.SetClientConfig("LogLevel", "1");
+        FieldInfo kept = typeof(Logger).GetField("mLogInfoList", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (string mode in new[] { "1", "2" })
+        {
+            GameConfig.SetClientConfig("LogMode", mode);
+            var log = new GameObject("log").AddComponent<Logger>();
+            EngineLoop.Frame();
+            Debug.Log("one");
+            Debug.Log("two");
+            Object.Destroy(log.gameObject);
+            Debug.Log("three");
+            Assert.Equal(mode == "1" ? new string[0] : new[] { "two" }, ((List<Logger.LogInfo>)kept.GetValue(log)).ConvertAll(i => i.msg));
+        }
+        GameConfig.Init();
+        EngineLoop.Reset();
+    }
+
+    [Fact]
     public void FontCacheWarmsTheDefaultFontWithTheShippedCharactersAtEachSize()
     {
         TestEnv.Start();
