@@ -48,20 +48,22 @@ public class MeshSpriteFixer : MonoBehaviour
         {
             float halfWidth = sprite.textureRect.width * 0.005f * scale;
             float halfHeight = sprite.textureRect.height * 0.01f * scale;
-            MeshVertices[0].Set(-halfWidth, 0, 0);
-            MeshVertices[1].Set(-halfWidth, halfHeight, 0);
-            MeshVertices[2].Set(halfWidth, halfHeight, 0);
-            MeshVertices[3].Set(halfWidth, 0, 0);
+            Vector3[] vertices = new Vector3[4];
+            vertices[0].Set(-halfWidth, 0, 0);
+            vertices[1].Set(-halfWidth, halfHeight, 0);
+            vertices[2].Set(halfWidth, halfHeight, 0);
+            vertices[3].Set(halfWidth, 0, 0);
 
             Vector2 uvLeftBot = new Vector2(sprite.textureRect.min.x/sprite.texture.width, sprite.textureRect.min.y/sprite.texture.height);
             Vector2 uvRightTop = new Vector2(sprite.textureRect.max.x/sprite.texture.width, sprite.textureRect.max.y/sprite.texture.height);
-            MeshUV[0].Set(uvLeftBot.x, uvLeftBot.y);
-            MeshUV[1].Set(uvLeftBot.x, uvRightTop.y);
-            MeshUV[2].Set(uvRightTop.x, uvRightTop.y);
-            MeshUV[3].Set(uvRightTop.x, uvLeftBot.y);
+            Vector2[] uv = new Vector2[4];
+            uv[0].Set(uvLeftBot.x, uvLeftBot.y);
+            uv[1].Set(uvLeftBot.x, uvRightTop.y);
+            uv[2].Set(uvRightTop.x, uvRightTop.y);
+            uv[3].Set(uvRightTop.x, uvLeftBot.y);
 
-            mMesh.vertices = MeshVertices;
-            mMesh.uv = MeshUV;
+            mMesh.vertices = vertices;
+            mMesh.uv = uv;
         }
     }
 }
