@@ -36,6 +36,11 @@ public class MeshSpriteFixer : MonoBehaviour
         mMeshRenderer = GetComponent<MeshRenderer>();
     }
 
+    void OnDestroy()
+    {
+        Destroy(mMesh);
+    }
+
     public void SetMaterial(Material mat)
     {
         mMeshRenderer.sharedMaterial = mat;
