@@ -46,12 +46,12 @@ namespace WelreNor
                 mNetPtr = NetWorkDll.NetWork_Create();
                 NetWorkDll.NetWork_RegisterLuaState(mNetPtr,
                     Singleton<ScriptManager>.Instance.GetLuaState().handle, Singleton<ScriptManager>.Instance.GetLuaErrorHandler());
+            }
+            if (mThread == null)
+            {
                 NetWorkDll.NetWork_Start(mNetPtr);
-                if (mThread == null)
-                {
-                    mThread = new Thread(new ThreadStart(UpdateThread));
-                    mThread.Start();
-                }
+                mThread = new Thread(new ThreadStart(UpdateThread));
+                mThread.Start();
             }
             if(mManualResetEvent == null)
                 mManualResetEvent = new ManualResetEvent(mBackGroundHeartBeatEnable);
