@@ -61,6 +61,7 @@ namespace WelreNor
             var sqlCommand = mDbConnection.CreateCommand();
             sqlCommand.CommandText = sqlQuery;
             mDbReader = sqlCommand.ExecuteReader();
+            sqlCommand.Dispose();
             return mDbReader;
         }
 

@@ -27,14 +27,16 @@ namespace Mono.Data.Sqlite
     public class SqliteCommand : IDisposable
     {
         readonly Ms.SqliteCommand mInner;
+        Ms.SqliteDataReader mReader;
 
         internal SqliteCommand(Ms.SqliteCommand inner) { mInner = inner; }
 
         public string CommandText { get { return mInner.CommandText; } set { mInner.CommandText = value; } }
         public Ms.SqliteParameterCollection Parameters { get { return mInner.Parameters; } }
         public int ExecuteNonQuery() { return mInner.ExecuteNonQuery(); }
-        public SqliteDataReader ExecuteReader() { return new SqliteDataReader(mInner.ExecuteReader()); }
-        public void Dispose() { mInner.Dispose(); }
+        public SqliteDataReader ExecuteReader() { return new SqliteDataReader(mReader = mInner.ExecuteReader()); }
+        /// <summary>As in Mono, a command whose reader is still open is left to that reader.</summary>
+        public void Dispose() { if (mReader == null || mReader.IsClosed) mInner.Dispose(); }
     }
 
     public class SqliteDataReader
