@@ -188,6 +188,28 @@ public class SceneTests
     }
 
     [Fact]
+    public void LoggerKeepsOnlyTheLineItShowsAndHearsNothingOnceDestroyed()
+    {
+        TestEnv.Start();
+        GameConfig.Init();
+        GameConfig.SetClientConfig("LogLevel", "1");
+        FieldInfo kept = typeof(Logger).GetField("mLogInfoList", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (string mode in new[] { "1", "2" })
+        {
+            GameConfig.SetClientConfig("LogMode", mode);
+            var log = new GameObject("log").AddComponent<Logger>();
+            EngineLoop.Frame();
+            Debug.Log("one");
+            Debug.Log("two");
+            Object.Destroy(log.gameObject);
+            Debug.Log("three");
+            Assert.Equal(mode == "1" ? new string[0] : new[] { "two" }, ((List<Logger.LogInfo>)kept.GetValue(log)).ConvertAll(i => i.msg));
+        }
+        GameConfig.Init();
+        EngineLoop.Reset();
+    }
+
+    [Fact]
     public void FontCacheWarmsTheDefaultFontWithTheShippedCharactersAtEachSize()
     {
         TestEnv.Start();
@@ -235,6 +257,7 @@ public class SceneTests
         var renderer = new GameObject("role", typeof(MeshRenderer)).GetComponent<Renderer>();
         renderer.sharedMaterials = new[] { new Material(new Shader { name = "Role/Main" }) { mainTexture = skin } };
         var ctrl = renderer.gameObject.AddComponent<MaterialController>();
+        Assert.Single(renderer.sharedMaterials);
 
         ctrl.SetCommonMaterial("flash", true);
         Material flash = renderer.sharedMaterials[1];
@@ -247,6 +270,10 @@ public class SceneTests
         Assert.Equal(new Color(0f, 0f, 0f, 1f), flash.GetColor(id));
         ctrl.SetCommonMaterial("flash", false);
         Assert.Single(renderer.sharedMaterials);
+        ctrl.ClearAllMaterial(true);
+        int priority, slot;
+        Assert.Same(flash, MaterialManager.GetInstance().CreateMaterial("flash", out priority, out slot));
+        Assert.True(flash);
         EngineLoop.Reset();
         Singleton<MaterialManager>.DestroyInstance();
     }
