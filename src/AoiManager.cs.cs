@@ -14,7 +14,7 @@ public class Lua_WelreNor_AoiManager : LuaObject
         {
             AoiManager manager = new AoiManager();
             pushValue(l, true);
-            pushValue(l, (object)manager);
+            pushValue(l, manager);
             return 2;
         }
         catch (Exception ex)
@@ -270,7 +270,7 @@ public class Lua_WelreNor_AoiManager : LuaObject
         {
             AoiManager instance = AoiManager.GetInstance();
             pushValue(l, true);
-            pushValue(l, (object)instance);
+            pushValue(l, instance);
             return 2;
         }
         catch (Exception ex)

@@ -118,7 +118,7 @@ public class Lua_WelreNor_ScriptManager : LuaObject
             WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
             LuaState state = self.GetLuaState();
             pushValue(l, true);
-            pushValue(l, (object)state);
+            pushValue(l, state);
             return 2;
         }
         catch (Exception e)

@@ -13,7 +13,7 @@ public class Lua_ModelPrefabDesc : LuaObject
         {
             ModelPrefabDesc desc = new ModelPrefabDesc();
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)desc);
+            pushValue(l, desc);
             return 2;
         }
         catch (Exception ex)
@@ -48,7 +48,7 @@ public class Lua_ModelPrefabDesc : LuaObject
             ModelPrefabDesc self = (ModelPrefabDesc)checkSelf(l);
             Transform model = self.CreateModelObj();
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)model);
+            pushValue(l, model);
             return 2;
         }
         catch (Exception ex)
@@ -87,7 +87,7 @@ public class Lua_ModelPrefabDesc : LuaObject
             ModelPrefabDesc self = (ModelPrefabDesc)checkSelf(l);
             Material material = self.CreateMaterial();
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)material);
+            pushValue(l, material);
             return 2;
         }
         catch (Exception ex)
@@ -105,7 +105,7 @@ public class Lua_ModelPrefabDesc : LuaObject
             ModelPrefabDesc self = (ModelPrefabDesc)checkSelf(l);
             GameObject model = self.GetModelObj();
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)model);
+            pushValue(l, model);
             return 2;
         }
         catch (Exception ex)
@@ -143,7 +143,7 @@ public class Lua_ModelPrefabDesc : LuaObject
             checkType(l, 2, out animName);
             AnimationClip clip = self.GetAnimClip(animName);
             pushValue(l, true);
-            pushValue(l, (UnityEngine.Object)clip);
+            pushValue(l, clip);
             return 2;
         }
         catch (Exception ex)
