@@ -190,11 +190,11 @@ public class Lua_DG_Tweening_Plugins_UintPlugin : LuaObject
             checkType(l, 9, out changeValue);
             float duration;
             checkType(l, 10, out duration);
-            bool isMobileMobile;
-            checkType(l, 11, out isMobileMobile);
+            bool usingInversePosition;
+            checkType(l, 11, out usingInversePosition);
             DG.Tweening.Core.Enums.UpdateNotice updateNotice;
             checkEnum(l, 12, out updateNotice);
-            self.EvaluateAndApply(options, t, isRelative, getter, setter, elapsed, startValue, changeValue, duration, isMobileMobile, updateNotice);
+            self.EvaluateAndApply(options, t, isRelative, getter, setter, elapsed, startValue, changeValue, duration, usingInversePosition, updateNotice);
             pushValue(l, true);
             return 1;
         }
