@@ -12,11 +12,11 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string resourcePath;
-            checkType(l, 2, out resourcePath);
-            bool temporary;
-            checkType(l, 3, out temporary);
-            self.SetCommonMaterial(resourcePath, temporary);
+            string name;
+            checkType(l, 2, out name);
+            bool enable;
+            checkType(l, 3, out enable);
+            self.SetCommonMaterial(name, enable);
             pushValue(l, true);
             return 1;
         }
@@ -52,9 +52,9 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            bool update;
-            checkType(l, 2, out update);
-            self.ClearAllMaterial(update);
+            bool destroy;
+            checkType(l, 2, out destroy);
+            self.ClearAllMaterial(destroy);
             pushValue(l, true);
             return 1;
         }
@@ -71,10 +71,10 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             float r;
             checkType(l, 4, out r);
             float g;
@@ -83,7 +83,7 @@ public class Lua_MaterialController : LuaObject
             checkType(l, 6, out b);
             float a;
             checkType(l, 7, out a);
-            self.SetCommonMaterialColor(keyword, index, r, g, b, a);
+            self.SetCommonMaterialColor(name, id, r, g, b, a);
             pushValue(l, true);
             return 1;
         }
@@ -100,29 +100,29 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
-            float r0;
-            checkType(l, 4, out r0);
-            float g0;
-            checkType(l, 5, out g0);
-            float b0;
-            checkType(l, 6, out b0);
-            float a0;
-            checkType(l, 7, out a0);
-            float r1;
-            checkType(l, 8, out r1);
-            float g1;
-            checkType(l, 9, out g1);
-            float b1;
-            checkType(l, 10, out b1);
-            float a1;
-            checkType(l, 11, out a1);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             float duration;
-            checkType(l, 12, out duration);
-            self.DoCommonMaterialColor(keyword, index, r0, g0, b0, a0, r1, g1, b1, a1, duration);
+            checkType(l, 4, out duration);
+            float r0;
+            checkType(l, 5, out r0);
+            float g0;
+            checkType(l, 6, out g0);
+            float b0;
+            checkType(l, 7, out b0);
+            float a0;
+            checkType(l, 8, out a0);
+            float r1;
+            checkType(l, 9, out r1);
+            float g1;
+            checkType(l, 10, out g1);
+            float b1;
+            checkType(l, 11, out b1);
+            float a1;
+            checkType(l, 12, out a1);
+            self.DoCommonMaterialColor(name, id, duration, r0, g0, b0, a0, r1, g1, b1, a1);
             pushValue(l, true);
             return 1;
         }
@@ -139,13 +139,13 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             float value;
             checkType(l, 4, out value);
-            self.SetCommonMaterialFloat(keyword, index, value);
+            self.SetCommonMaterialFloat(name, id, value);
             pushValue(l, true);
             return 1;
         }
@@ -162,17 +162,17 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
-            float from;
-            checkType(l, 4, out from);
-            float to;
-            checkType(l, 5, out to);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             float duration;
-            checkType(l, 6, out duration);
-            self.DoCommonMaterialFloat(keyword, index, from, to, duration);
+            checkType(l, 4, out duration);
+            float from;
+            checkType(l, 5, out from);
+            float to;
+            checkType(l, 6, out to);
+            self.DoCommonMaterialFloat(name, id, duration, from, to);
             pushValue(l, true);
             return 1;
         }
@@ -189,13 +189,13 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             int value;
             checkType(l, 4, out value);
-            self.SetCommonMaterialInt(keyword, index, value);
+            self.SetCommonMaterialInt(name, id, value);
             pushValue(l, true);
             return 1;
         }
@@ -212,17 +212,17 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             float duration;
             checkType(l, 4, out duration);
             int from;
             checkType(l, 5, out from);
             int to;
             checkType(l, 6, out to);
-            self.DoCommonMaterialInt(keyword, index, duration, from, to);
+            self.DoCommonMaterialInt(name, id, duration, from, to);
             pushValue(l, true);
             return 1;
         }
@@ -239,13 +239,13 @@ public class Lua_MaterialController : LuaObject
         try
         {
             MaterialController self = (MaterialController)checkSelf(l);
-            string keyword;
-            checkType(l, 2, out keyword);
-            int index;
-            checkType(l, 3, out index);
+            string name;
+            checkType(l, 2, out name);
+            int id;
+            checkType(l, 3, out id);
             Texture texture;
             checkType(l, 4, out texture);
-            self.SetCommonMaterialTex(keyword, index, texture);
+            self.SetCommonMaterialTex(name, id, texture);
             pushValue(l, true);
             return 1;
         }
