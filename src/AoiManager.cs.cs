@@ -47,11 +47,11 @@ public class Lua_WelreNor_AoiManager : LuaObject
         try
         {
             AoiManager self = (AoiManager)checkSelf(l);
-            LuaFunction onCreateObjHandler;
-            checkType(l, 2, out onCreateObjHandler);
-            LuaFunction onDeleteObjHandler;
-            checkType(l, 3, out onDeleteObjHandler);
-            self.RegisterLuaHandler(onCreateObjHandler, onDeleteObjHandler);
+            LuaFunction enterFunc;
+            checkType(l, 2, out enterFunc);
+            LuaFunction leaveFunc;
+            checkType(l, 3, out leaveFunc);
+            self.RegisterLuaHandler(enterFunc, leaveFunc);
             pushValue(l, true);
             return 1;
         }
@@ -116,9 +116,9 @@ public class Lua_WelreNor_AoiManager : LuaObject
             checkType(l, 3, out x);
             int z;
             checkType(l, 4, out z);
-            int jiong;
-            checkType(l, 5, out jiong);
-            int result = self.AddObj(objid, x, z, jiong);
+            int size;
+            checkType(l, 5, out size);
+            int result = self.AddObj(objid, x, z, size);
             pushValue(l, true);
             pushValue(l, result);
             return 2;
@@ -184,11 +184,11 @@ public class Lua_WelreNor_AoiManager : LuaObject
             checkType(l, 3, out x);
             int z;
             checkType(l, 4, out z);
-            int jiong;
-            checkType(l, 5, out jiong);
+            int range;
+            checkType(l, 5, out range);
             int eventFlag;
             checkType(l, 6, out eventFlag);
-            int watcher = self.AddWatcher(objid, x, z, jiong, eventFlag);
+            int watcher = self.AddWatcher(objid, x, z, range, eventFlag);
             pushValue(l, true);
             pushValue(l, watcher);
             return 2;
