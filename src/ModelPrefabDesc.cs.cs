@@ -64,11 +64,11 @@ public class Lua_ModelPrefabDesc : LuaObject
         try
         {
             ModelPrefabDesc self = (ModelPrefabDesc)checkSelf(l);
-            Transform target;
-            checkType(l, 2, out target);
-            Transform source;
-            checkType(l, 3, out source);
-            self.ChangeAvatar(target, source);
+            Transform root;
+            checkType(l, 2, out root);
+            Transform meshTransform;
+            checkType(l, 3, out meshTransform);
+            self.ChangeAvatar(root, meshTransform);
             pushValue(l, true);
             return 1;
         }
