@@ -174,9 +174,9 @@ public class Lua_WelreNor_ScriptManager : LuaObject
             if (argc == 2)
             {
                 WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-                string code;
-                checkType(l, 2, out code);
-                bool ok = self.CallFunction(code);
+                string name;
+                checkType(l, 2, out name);
+                bool ok = self.CallFunction(name);
                 pushValue(l, true);
                 pushValue(l, ok);
                 return 2;
@@ -184,10 +184,10 @@ public class Lua_WelreNor_ScriptManager : LuaObject
             if (matchType(l, argc, 2, typeof(string), typeof(LuaOut)))
             {
                 WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-                string code;
-                checkType(l, 2, out code);
+                string name;
+                checkType(l, 2, out name);
                 object result;
-                bool ok = self.CallFunction(code, out result);
+                bool ok = self.CallFunction(name, out result);
                 pushValue(l, true);
                 pushValue(l, ok);
                 pushValue(l, result);
@@ -196,11 +196,11 @@ public class Lua_WelreNor_ScriptManager : LuaObject
             if (matchType(l, argc, 2, typeof(string), typeof(object)))
             {
                 WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-                string code;
-                checkType(l, 2, out code);
+                string name;
+                checkType(l, 2, out name);
                 object arg;
                 checkType<object>(l, 3, out arg);
-                bool ok = self.CallFunction(code, arg);
+                bool ok = self.CallFunction(name, arg);
                 pushValue(l, true);
                 pushValue(l, ok);
                 return 2;
@@ -208,13 +208,13 @@ public class Lua_WelreNor_ScriptManager : LuaObject
             if (argc == 4)
             {
                 WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-                string code;
-                checkType(l, 2, out code);
+                string name;
+                checkType(l, 2, out name);
                 object target;
                 checkType<object>(l, 3, out target);
                 object arg;
                 checkType<object>(l, 4, out arg);
-                bool ok = self.CallFunction(code, target, arg);
+                bool ok = self.CallFunction(name, target, arg);
                 pushValue(l, true);
                 pushValue(l, ok);
                 return 2;
@@ -254,9 +254,9 @@ public class Lua_WelreNor_ScriptManager : LuaObject
         try
         {
             WelreNor.ScriptManager self = (WelreNor.ScriptManager)checkSelf(l);
-            int what;
-            checkType(l, 2, out what);
-            int result = self.RunGC(what);
+            int step;
+            checkType(l, 2, out step);
+            int result = self.RunGC(step);
             pushValue(l, true);
             pushValue(l, result);
             return 2;
