@@ -48,18 +48,18 @@ namespace WelreNor
         {
             // Resolves to the project's Assets folder with the platform's separators.
             string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
-            string path2 = Path.Combine(path, "effInfoList.xls");
-            if (File.Exists(path2))
+            string filePath = Path.Combine(path, "effInfoList.xls");
+            if (File.Exists(filePath))
             {
-                File.Delete(path2);
+                File.Delete(filePath);
             }
         }
 
         public static void WriteFile(string text)
         {
             string path = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
-            string path2 = Path.Combine(path, "effInfoList.xls");
-            File.WriteAllText(path2, text);
+            string filePath = Path.Combine(path, "effInfoList.xls");
+            File.WriteAllText(filePath, text);
         }
 
         /// <summary>
@@ -70,33 +70,32 @@ namespace WelreNor
         public static void CreateEffInfoList()
         {
             string path = "StreamingAssets/";
-            string text = Path.Combine(Application.dataPath, path).Replace('/', Path.DirectorySeparatorChar);
-            Debug.Log(text);
-            string path2 = text + "effInfoList.txt";
+            string streamingPath = Path.Combine(Application.dataPath, path).Replace('/', Path.DirectorySeparatorChar);
+            Debug.Log(streamingPath);
+            string listPath = streamingPath + "effInfoList.txt";
             // Deleting first means the list never keeps entries from an earlier run.
-            if (File.Exists(path2))
+            if (File.Exists(listPath))
             {
-                File.Delete(path2);
+                File.Delete(listPath);
             }
             List<string> list = new List<string>();
-            string path3 = "_Resources/effect/";
-            string path4 = Path.Combine(Application.dataPath, path3).Replace('/', Path.DirectorySeparatorChar);
-            string[] directories = Directory.GetDirectories(path4);
-            string path5 = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
-            string str = path5 + Path.DirectorySeparatorChar + "_Resources" + Path.DirectorySeparatorChar;
+            string effectFolder = "_Resources/effect/";
+            string effectPath = Path.Combine(Application.dataPath, effectFolder).Replace('/', Path.DirectorySeparatorChar);
+            string[] directories = Directory.GetDirectories(effectPath);
+            string dataPath = Application.dataPath.Replace('/', Path.DirectorySeparatorChar);
+            string resourcesPath = dataPath + Path.DirectorySeparatorChar + "_Resources" + Path.DirectorySeparatorChar;
             // Directory.GetDirectories does not guarantee any order, so line order can differ
             // between machines.
-            foreach (string text2 in directories)
+            foreach (string effectDir in directories)
             {
-                if (!text2.Contains("atlas"))
+                if (!effectDir.Contains("atlas"))
                 {
-                    if (!text2.Contains("mesh"))
+                    if (!effectDir.Contains("mesh"))
                     {
-                        string[] directories2 = Directory.GetDirectories(text2);
-                        string[] array2 = directories2;
-                        foreach (string text3 in array2)
+                        string[] subDirs = Directory.GetDirectories(effectDir);
+                        foreach (string subDir in subDirs)
                         {
-                            string lastName = text3.Replace(str, string.Empty);
+                            string lastName = subDir.Replace(resourcesPath, string.Empty);
                             // Backslashes are turned back into forward slashes so each line reads
                             // as a Unity-style path.
                             lastName = lastName.Replace("\\", "/");
@@ -108,7 +107,7 @@ namespace WelreNor
             // effPathArr is replaced on every call and stays null until this method first runs. It
             // holds the same entries, in the same order, as the file.
             effPathArr = list.ToArray();
-            File.WriteAllLines(path2, effPathArr, System.Text.Encoding.UTF8);
+            File.WriteAllLines(listPath, effPathArr, System.Text.Encoding.UTF8);
         }
 
         public static long GetAssetSize(string assetPath)
@@ -126,22 +125,22 @@ namespace WelreNor
             {
                 return 0L;
             }
-            long num = 0L;
+            long length = 0L;
             DirectoryInfo directoryInfo = new DirectoryInfo(dirPath);
             FileInfo[] files = directoryInfo.GetFiles();
-            foreach (FileInfo FI in files)
+            foreach (FileInfo file in files)
             {
-                num += FI.Length;
+                length += file.Length;
             }
             DirectoryInfo[] directories = directoryInfo.GetDirectories();
             if (directories.Length > 0)
             {
                 for (int i = 0; i < directories.Length; i++)
                 {
-                    num += GetDirectoryLength(directories[i].FullName);
+                    length += GetDirectoryLength(directories[i].FullName);
                 }
             }
-            return num;
+            return length;
         }
     }
 }
