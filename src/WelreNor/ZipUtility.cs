@@ -35,15 +35,15 @@ namespace WelreNor
             {
                 using (MemoryStream result = new MemoryStream())
                 {
-                    using (MemoryStream memoryStream2 = new MemoryStream(data))
+                    using (MemoryStream memoryStream = new MemoryStream(data))
                     {
-                        using (BZip2InputStream bZip2InputStream = new BZip2InputStream(memoryStream2))
+                        using (BZip2InputStream bZip2InputStream = new BZip2InputStream(memoryStream))
                         {
-                            byte[] array = new byte[1024];
+                            byte[] buffer = new byte[1024];
                             int len = 0;
-                            while ((len = bZip2InputStream.Read(array, 0, array.Length)) > 0)
+                            while ((len = bZip2InputStream.Read(buffer, 0, buffer.Length)) > 0)
                             {
-                                result.Write(array, 0, len);
+                                result.Write(buffer, 0, len);
                             }
                         }
                     }
@@ -92,17 +92,17 @@ namespace WelreNor
             Dictionary<ZipEntry, byte[]> entryDirDataDic = new Dictionary<ZipEntry, byte[]>();
             for (int i = 0; i < fileList.Length; i++)
             {
-                bool flag = false;
-                string text = fileList[i];
-                if (Directory.Exists(text))
+                bool added = false;
+                string path = fileList[i];
+                if (Directory.Exists(path))
                 {
-                    flag = _ZipDir(text, string.Empty, filterFunc, entryFileDataDic, entryDirDataDic);
+                    added = _ZipDir(path, string.Empty, filterFunc, entryFileDataDic, entryDirDataDic);
                 }
-                else if (File.Exists(text))
+                else if (File.Exists(path))
                 {
-                    flag = _ZipFile(text, string.Empty, filterFunc, entryFileDataDic, entryDirDataDic);
+                    added = _ZipFile(path, string.Empty, filterFunc, entryFileDataDic, entryDirDataDic);
                 }
-                if (!flag)
+                if (!added)
                 {
                     zipOutputStream.Close();
                     return false;
@@ -112,26 +112,26 @@ namespace WelreNor
             // A directory entry is written only if some file entry's name contains it as a
             // substring. For example, "a/" is kept when "a/b/c.txt" exists, but "a/empty/" is
             // dropped.
-            foreach (KeyValuePair<ZipEntry, byte[]> current in entryDirDataDic)
+            foreach (KeyValuePair<ZipEntry, byte[]> dirEntry in entryDirDataDic)
             {
-                foreach (KeyValuePair<ZipEntry, byte[]> current2 in entryFileDataDic)
+                foreach (KeyValuePair<ZipEntry, byte[]> fileEntry in entryFileDataDic)
                 {
-                    if (current2.Key.Name.Contains(current.Key.Name))
+                    if (fileEntry.Key.Name.Contains(dirEntry.Key.Name))
                     {
-                        list.Add(current.Key);
+                        list.Add(dirEntry.Key);
                         break;
                     }
                 }
             }
-            foreach (ZipEntry current3 in list)
+            foreach (ZipEntry dirEntry in list)
             {
-                zipOutputStream.PutNextEntry(current3);
+                zipOutputStream.PutNextEntry(dirEntry);
                 zipOutputStream.Flush();
             }
-            foreach (KeyValuePair<ZipEntry, byte[]> current4 in entryFileDataDic)
+            foreach (KeyValuePair<ZipEntry, byte[]> fileEntry in entryFileDataDic)
             {
-                zipOutputStream.PutNextEntry(current4.Key);
-                zipOutputStream.Write(current4.Value, 0, current4.Value.Length);
+                zipOutputStream.PutNextEntry(fileEntry.Key);
+                zipOutputStream.Write(fileEntry.Value, 0, fileEntry.Value.Length);
             }
             zipOutputStream.Finish();
             zipOutputStream.Close();
@@ -143,7 +143,7 @@ namespace WelreNor
             ZipEntry zipEntry = null;
             FileStream fileStream = null;
             string fileName = Path.GetFileName(filePath);
-            string text = FileUtils.CombinePath(parentPath, fileName);
+            string entryName = FileUtils.CombinePath(parentPath, fileName);
             try
             {
                 if (filterFunc != null && filterFunc(filePath, fileName, false))
@@ -151,18 +151,18 @@ namespace WelreNor
                     // A filtered-out file counts as success.
                     return true;
                 }
-                zipEntry = new ZipEntry(text);
+                zipEntry = new ZipEntry(entryName);
                 // Every entry gets fixed timestamps, so the archive bytes do not depend on file
                 // modification times.
                 zipEntry.DosTime = 0L;
                 zipEntry.DateTime = mDefaultDateTime;
                 zipEntry.CompressionMethod = CompressionMethod.Deflated;
                 fileStream = File.OpenRead(filePath);
-                byte[] array = new byte[fileStream.Length];
-                fileStream.Read(array, 0, array.Length);
+                byte[] fileData = new byte[fileStream.Length];
+                fileStream.Read(fileData, 0, fileData.Length);
                 fileStream.Close();
-                zipEntry.Size = (long)array.Length;
-                zipFileEntryDic.Add(zipEntry, array);
+                zipEntry.Size = fileData.Length;
+                zipFileEntryDic.Add(zipEntry, fileData);
             }
             catch (Exception ex)
             {
@@ -184,7 +184,7 @@ namespace WelreNor
         {
             ZipEntry zipEntry = null;
             string fileName = Path.GetFileName(filePath);
-            string text = FileUtils.CombinePath(parentPath, fileName);
+            string entryName = FileUtils.CombinePath(parentPath, fileName);
             try
             {
                 if (filterFunc != null && filterFunc(filePath, fileName, true))
@@ -192,7 +192,7 @@ namespace WelreNor
                     return true;
                 }
                 // The trailing '/' is what marks the entry as a directory in the zip format.
-                zipEntry = new ZipEntry(text + '/');
+                zipEntry = new ZipEntry(entryName + '/');
                 zipEntry.DosTime = 0L;
                 zipEntry.DateTime = mDefaultDateTime;
                 zipEntry.Size = 0L;
@@ -201,10 +201,10 @@ namespace WelreNor
                 string[] files = Directory.GetFiles(filePath);
                 for (int i = 0; i < files.Length; i++)
                 {
-                    string filePath2 = files[i];
+                    string file = files[i];
                     // The result is ignored here, so a file that fails to read inside a directory
                     // is logged and left out, and zipping continues.
-                    _ZipFile(filePath2, text, filterFunc, zipFileEntryDic, zipDirEntryDic);
+                    _ZipFile(file, entryName, filterFunc, zipFileEntryDic, zipDirEntryDic);
                 }
             }
             catch (Exception ex)
@@ -217,8 +217,8 @@ namespace WelreNor
             string[] directories = Directory.GetDirectories(filePath);
             for (int j = 0; j < directories.Length; j++)
             {
-                string filePath3 = directories[j];
-                if (!_ZipDir(filePath3, text, filterFunc, zipFileEntryDic, zipDirEntryDic))
+                string subDir = directories[j];
+                if (!_ZipDir(subDir, entryName, filterFunc, zipFileEntryDic, zipDirEntryDic))
                 {
                     return false;
                 }
@@ -264,34 +264,34 @@ namespace WelreNor
                 {
                     if (!string.IsNullOrEmpty(zipEntry.Name))
                     {
-                        string text = FileUtils.CombinePath(savePath, zipEntry.Name);
+                        string entryPath = FileUtils.CombinePath(savePath, zipEntry.Name);
                         // An entry that resolves outside savePath is logged and skipped. For
                         // example, "../a.txt" with savePath "out" is never written.
-                        if (!_IsInsideDir(savePath, text))
+                        if (!_IsInsideDir(savePath, entryPath))
                         {
                             UnityEngine.Debug.LogError("[ZipUtility.UnzipFile]: entry outside target folder: " + zipEntry.Name);
                             continue;
                         }
                         if (zipEntry.IsDirectory)
                         {
-                            Directory.CreateDirectory(text);
+                            Directory.CreateDirectory(entryPath);
                         }
                         else
                         {
                             try
                             {
-                                Directory.CreateDirectory(Path.GetDirectoryName(text));
-                                using (FileStream fileStream = File.Create(text))
+                                Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
+                                using (FileStream fileStream = File.Create(entryPath))
                                 {
-                                    byte[] array = new byte[1024];
+                                    byte[] buffer = new byte[1024];
                                     while (true)
                                     {
-                                        int num = zipInputStream.Read(array, 0, array.Length);
-                                        if (num <= 0)
+                                        int len = zipInputStream.Read(buffer, 0, buffer.Length);
+                                        if (len <= 0)
                                         {
                                             break;
                                         }
-                                        fileStream.Write(array, 0, num);
+                                        fileStream.Write(buffer, 0, len);
                                     }
                                 }
                             }
@@ -323,8 +323,8 @@ namespace WelreNor
         [SLua.DoNotToLuaAttribute]
         public static ZipFile CreateZipFile(byte[] zipData, string psw = null)
         {
-            var msg = new MemoryStream(zipData);
-            var zipFile = new ZipFile(msg);
+            var zipStream = new MemoryStream(zipData);
+            var zipFile = new ZipFile(zipStream);
             if (!string.IsNullOrEmpty(psw))
             {
                 zipFile.Password = psw;
