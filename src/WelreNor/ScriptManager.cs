@@ -159,8 +159,8 @@ namespace WelreNor
             {
                 yield return new WaitForEndOfFrame();
 
-                int id2 = Singleton<AssetManager>.Instance.GetFinishRequest(out loadSuccess);
-                if (loadingIdDic.ContainsKey(id2))
+                int finishedId = Singleton<AssetManager>.Instance.GetFinishRequest(out loadSuccess);
+                if (loadingIdDic.ContainsKey(finishedId))
                 {
                     textLoadFinishCount++;
                     if (loadSuccess == false)
@@ -185,8 +185,8 @@ namespace WelreNor
                     fileName = cfgList[i];
                     if (!string.IsNullOrEmpty(fileName))
                     {
-                        TextAsset ab = Singleton<AssetManager>.Instance.GetTextAsset(fileName, this.mScriptAssetName);
-                        byte[] data = ab.bytes;
+                        TextAsset textAsset = Singleton<AssetManager>.Instance.GetTextAsset(fileName, this.mScriptAssetName);
+                        byte[] data = textAsset.bytes;
                         // Decrypts in place on the TextAsset's byte array, using the seed read in
                         // Init.
                         GameTool.DecryptData(data, (uint)data.Length, mScriptDecryteSeed);
