@@ -55,14 +55,12 @@ namespace WelreNor
         /// </summary>
         public static void CreateGetRequestRawData(string url, HttpSuccessCallBack successCallBack, HttpLuaCallBack failCallBack)
         {
-            HttpSuccessCallBack SuccessCallBack = successCallBack;
-
             HttpFailCallBack FailCallBack = (string msg) =>
             {
                 failCallBack.Invoke(msg);
             };
 
-            AppInterface.StartCoroutine(CreateGetRequestItor(url, SuccessCallBack, FailCallBack));
+            AppInterface.StartCoroutine(CreateGetRequestItor(url, successCallBack, FailCallBack));
         }
 
         /// <summary>
