@@ -52,12 +52,12 @@ namespace WelreNor
                             // LAN.
                             if (GameConfig.GetClientConfigInt("District", 0) == 2)
                             {
-                                string content2 = string.Empty;
+                                string content = string.Empty;
                                 if (GameConfig.GetServerConfig("shenhe") == "1")
                                 {
                                     // Bytes to megabytes: 52428800 bytes shows as 50.00M.
-                                    content2 = string.Format(GameConstant.ShenHeLoadingWords[9], downloadLen / 1024.0f / 1024.0f);
-                                    Singleton<InitModule>.Instance.GInitLoadingView.ShowDonwloadTips(content2, delegate ()
+                                    content = string.Format(GameConstant.ShenHeLoadingWords[9], downloadLen / 1024.0f / 1024.0f);
+                                    Singleton<InitModule>.Instance.GInitLoadingView.ShowDonwloadTips(content, delegate ()
                                     {
                                         Singleton<GameStateMachine>.Instance.ChangeState(GameStateID.UpdateRes);
                                     },
@@ -75,8 +75,7 @@ namespace WelreNor
                             }
                             else if (Application.internetReachability != NetworkReachability.ReachableViaLocalAreaNetwork)
                             {
-                                string content = string.Empty;
-                                content = string.Format(GameConstant.LoadingWords[9], downloadLen / 1024.0f / 1024.0f);
+                                string content = string.Format(GameConstant.LoadingWords[9], downloadLen / 1024.0f / 1024.0f);
                                 Singleton<InitModule>.Instance.GInitLoadingView.ShowDonwloadTips(content, delegate ()
                                 {
                                     Singleton<GameStateMachine>.Instance.ChangeState(GameStateID.UpdateRes);

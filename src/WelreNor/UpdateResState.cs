@@ -40,8 +40,7 @@ namespace WelreNor
             else if (Singleton<ResDownloadMgr>.Instance.DownloadCurLen != mDownloadCurLen)
             {
                 mDownloadCurLen = Singleton<ResDownloadMgr>.Instance.DownloadCurLen;
-                string downloadText = string.Empty;
-                downloadText = string.Format(GameConstant.LoadingWords[6],
+                string downloadText = string.Format(GameConstant.LoadingWords[6],
                     (float)mDownloadCurLen / 1024.0f / 1024.0f, (float)mDownloadAllLen / 1024.0f / 1024.0f);
                 Singleton<InitModule>.Instance.GInitLoadingView.SetLoadingText(downloadText);
 
