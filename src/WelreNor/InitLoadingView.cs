@@ -56,15 +56,15 @@ namespace WelreNor
                         var bg = GetUIObj("bg");
                         if(bg)
                         {
-                            var mBg = bg.GetComponent<Image>();
-                            if(mBg == null)
+                            var bgImage = bg.GetComponent<Image>();
+                            if(bgImage == null)
                                 return;
                             // The sprite covers the whole texture with its pivot at the
                             // bottom-left corner. This relies on LoadTexture having finished
                             // before OpenView runs.
-                            mBg.sprite = Sprite.Create(mTex2D, new Rect(0.0f, 0.0f, mTex2D.width,mTex2D.height), Vector2.zero);
-                            mBg.material = Singleton<AssetManager>.Instance.GetMaterial("default.ab", "mat_ui_default");
-                            mBg.SetNativeSize();
+                            bgImage.sprite = Sprite.Create(mTex2D, new Rect(0.0f, 0.0f, mTex2D.width,mTex2D.height), Vector2.zero);
+                            bgImage.material = Singleton<AssetManager>.Instance.GetMaterial("default.ab", "mat_ui_default");
+                            bgImage.SetNativeSize();
                         }
                     }
                 }
@@ -236,27 +236,27 @@ namespace WelreNor
         /// </summary>
         public void SetLoadingMode(LoadingMode loadingMode) { 
 		    if(loadingMode == LoadingMode.Normal) {
-                var oj = GetUIObj("loading_panel");
+                var panel = GetUIObj("loading_panel");
                 // A lookup that resolves to the root itself counts as a missing panel, so the root
                 // is never hidden.
-                if(oj != mRootTransform)
+                if(panel != mRootTransform)
                 {
                     GetUIObj("loading_panel").SetVisible(true);
                 }
-                oj =GetUIObj("waiting_panel");
-                if(oj != mRootTransform)
+                panel =GetUIObj("waiting_panel");
+                if(panel != mRootTransform)
                 {
                      GetUIObj("waiting_panel").SetVisible(false);
                 }
             } else {
                 // In ShenHe mode both panels are hidden.
-                var oj = GetUIObj("loading_panel");
-                if(oj != mRootTransform)
+                var panel = GetUIObj("loading_panel");
+                if(panel != mRootTransform)
                 {
                     GetUIObj("loading_panel").SetVisible(false);
                 }
-                oj =GetUIObj("waiting_panel");
-                if(oj != mRootTransform)
+                panel =GetUIObj("waiting_panel");
+                if(panel != mRootTransform)
                 {
                     GetUIObj("waiting_panel").SetVisible(false);
                 }
