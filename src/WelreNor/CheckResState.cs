@@ -80,10 +80,10 @@ namespace WelreNor
                 {"time", GameTool.GetTimeStamp().ToString()}
             };
 
-            var u = GameTool.CalculateGetUrl(url, cmd);
+            var requestUrl = GameTool.CalculateGetUrl(url, cmd);
 
             HttpRequest.CreateGetRequest(
-                  u,
+                  requestUrl,
                   delegate (byte[] data)
                   {
                       return;

@@ -29,10 +29,10 @@ namespace WelreNor
             if (mSqlTool == null)
             {
                 // The file name is appended to PersistentDataPath with no separator added here.
-                string fileName = "URI=file:" + AssetConfig.PersistentDataPath + mDbName;
+                string connectionString = "URI=file:" + AssetConfig.PersistentDataPath + mDbName;
 
                 this.mSqlTool = new SqliteTool();
-                this.mSqlTool.OpenDB(fileName);
+                this.mSqlTool.OpenDB(connectionString);
 
                 // ClientKey is the primary key, so REPLACE INTO overwrites the existing row for
                 // that key.
