@@ -19,12 +19,12 @@ namespace SLua
             var thread = new LuaThreadWrapper(func);
             while (true)
             {
-                object obj;
-                if (!thread.Resume(out obj))
+                object yielded;
+                if (!thread.Resume(out yielded))
                 {
                     yield break;
                 }
-                yield return obj;
+                yield return yielded;
             }
         }
     }
