@@ -54,45 +54,45 @@ namespace WelreNor
         /// <summary>
         /// Returns the native id used later by UpdateObj and DelObj.
         /// </summary>
-        public int AddObj(int x, int y, int type, int userData)
+        public int AddObj(int objid, int x, int z, int size)
         {
-            return AoiDll.AoiManager_AddObj(mAoiPtr, x, y, type, userData);
+            return AoiDll.AoiManager_AddObj(mAoiPtr, objid, x, z, size);
         }
 
-        public void UpdateObj(int id, int x, int y)
+        public void UpdateObj(int objid, int x, int z)
         {
-            AoiDll.AoiManager_UpdateObj(mAoiPtr, id, x, y);
+            AoiDll.AoiManager_UpdateObj(mAoiPtr, objid, x, z);
         }
 
-        public void DelObj(int id)
+        public void DelObj(int objid)
         {
-            AoiDll.AoiManager_DelObj(mAoiPtr, id);
+            AoiDll.AoiManager_DelObj(mAoiPtr, objid);
         }
 
         /// <summary>
         /// Returns the native id used later by UpdateWatcher and DelWatcher.
         /// </summary>
-        public int AddWatcher(int x, int y, int w, int h, int mask)
+        public int AddWatcher(int objid, int x, int z, int range, int eventFlag)
         {
-            return AoiDll.AoiManager_AddWatcher(mAoiPtr, x, y, w, h, mask);
+            return AoiDll.AoiManager_AddWatcher(mAoiPtr, objid, x, z, range, eventFlag);
         }
 
-        public void UpdateWatcher(int id, int x, int y)
+        public void UpdateWatcher(int watcher, int x, int z)
         {
-            AoiDll.AoiManager_UpdateWatcher(mAoiPtr, id, x, y);
+            AoiDll.AoiManager_UpdateWatcher(mAoiPtr, watcher, x, z);
         }
 
-        public void DelWatcher(int id)
+        public void DelWatcher(int watcher)
         {
-            AoiDll.AoiManager_DelWatcher(mAoiPtr, id);
+            AoiDll.AoiManager_DelWatcher(mAoiPtr, watcher);
         }
 
         /// <summary>
         /// The function is not kept, so it is only referenced for the length of this call.
         /// </summary>
-        public void GetAoiZoneObjs(int id, LuaFunction luaFunc)
+        public void GetAoiZoneObjs(int zoneid, LuaFunction luaFunc)
         {
-            AoiDll.AoiManager_GetAoiZoneObjs(mAoiPtr, id, luaFunc.Ref);
+            AoiDll.AoiManager_GetAoiZoneObjs(mAoiPtr, zoneid, luaFunc.Ref);
         }
     }
 }
