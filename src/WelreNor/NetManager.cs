@@ -122,9 +122,9 @@ namespace WelreNor
                 mConnectFunc.Ref, mDisConnectFunc.Ref, mRecvFunc.Ref);
         }
 
-        public void SetBackGroundHeartBeatEnable(bool b, int interval_time_sec, int duration_time_sec)
+        public void SetBackGroundHeartBeatEnable(bool enable, int interval_time_sec, int duration_time_sec)
         {
-            mBackGroundHeartBeatEnable = b;
+            mBackGroundHeartBeatEnable = enable;
             if(mBackGroundHeartBeatEnable)
             {
                 mHeartBeatDurationTime = duration_time_sec;
