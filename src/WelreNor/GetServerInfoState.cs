@@ -62,13 +62,13 @@ namespace WelreNor
                     return;
                 }
 
-                string cmd1 = "channel=" + ditchID;
-                string cmd2 = "time=" + GameTool.GetTimeStamp();
-                string cmd3 = "ios_version=" + GameConfig.GetClientConfig("AppVersion",string.Empty);
+                string channelParam = "channel=" + ditchID;
+                string timeParam = "time=" + GameTool.GetTimeStamp();
+                string versionParam = "ios_version=" + GameConfig.GetClientConfig("AppVersion",string.Empty);
                 // Signs only the channel and time pairs: the MD5 of "channel=X&time=T" with the
                 // secret key appended.
-                string cmd4 = "ticket=" + GameTool.GetMD5(string.Format("{0}&{1}{2}", cmd1, cmd2, GameTool.HttpSecretkey));
-                string httpUrl = string.Format("{0}?{1}&{2}&{3}", url, cmd1, cmd2, cmd4);
+                string ticketParam = "ticket=" + GameTool.GetMD5(string.Format("{0}&{1}{2}", channelParam, timeParam, GameTool.HttpSecretkey));
+                string httpUrl = string.Format("{0}?{1}&{2}&{3}", url, channelParam, timeParam, ticketParam);
                 
                 Debug.LogFormat("Root Url: {0}", httpUrl);
                 HttpRequest.CreateGetRequest(httpUrl,
