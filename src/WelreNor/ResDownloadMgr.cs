@@ -520,10 +520,10 @@ namespace WelreNor
 		/// <param name="bundleName"></param>
 		public void AddResPriority(string bundleName, int priority)
 		{
-			ResDownloadTask mRequestTask = null;
-			if (mResTaskMap.TryGetValue(bundleName, out mRequestTask))
+			ResDownloadTask task = null;
+			if (mResTaskMap.TryGetValue(bundleName, out task))
 			{
-				mRequestTask.priority += priority;
+				task.priority += priority;
 			}
 		}
 
@@ -653,18 +653,18 @@ namespace WelreNor
 		/// <param name="bundleName"></param>
 		public void CancelDownloadBundle(string bundleName)
 		{
-			ResDownloadTask mRequestTask = null;
-			if (mResTaskMap.TryGetValue(bundleName, out mRequestTask))
+			ResDownloadTask task = null;
+			if (mResTaskMap.TryGetValue(bundleName, out task))
 			{
-				if (!mRequestTask.result)
+				if (!task.result)
 				{
-					if (!mRequestTask.isUsing)
+					if (!task.isUsing)
 					{
-						mResTaskList.Remove(mRequestTask);
+						mResTaskList.Remove(task);
 					}
 				}
 			}
-			mResDownloader.RemoveDownloadTask(mRequestTask);
+			mResDownloader.RemoveDownloadTask(task);
 		}
 
 		/// <summary>
