@@ -12,9 +12,9 @@ namespace WelreNor
 
         public static void CreateInstance()
         {
-            if (Singleton<T>._Instance == null)
+            if (_Instance == null)
             {
-                Singleton<T>._Instance = Activator.CreateInstance<T>();
+                _Instance = Activator.CreateInstance<T>();
             }
         }
 
@@ -24,9 +24,9 @@ namespace WelreNor
         /// </summary>
         public static void DestroyInstance()
         {
-            if (Singleton<T>._Instance != null)
+            if (_Instance != null)
             {
-                Singleton<T>._Instance = null;
+                _Instance = null;
             }
         }
 
@@ -34,11 +34,11 @@ namespace WelreNor
         {
             get
             {
-                if (Singleton<T>._Instance == null)
+                if (_Instance == null)
                 {
-                    Singleton<T>._Instance = Activator.CreateInstance<T>();
+                    _Instance = Activator.CreateInstance<T>();
                 }
-                return Singleton<T>._Instance;
+                return _Instance;
             }
         }
     }
