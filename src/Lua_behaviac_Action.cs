@@ -38,14 +38,14 @@ public class Lua_behaviac_Action : LuaObject {
 	static public int IsValid(IntPtr l)
 	{
 		try {
-			behaviac.Action obj = (behaviac.Action)checkSelf(l);
+			behaviac.Action self = (behaviac.Action)checkSelf(l);
 			behaviac.Agent a1;
 			checkType<behaviac.Agent>(l, 2, out a1);
 			behaviac.BehaviorTask a2;
 			checkType<behaviac.BehaviorTask>(l, 3, out a2);
-			System.Boolean o = obj.IsValid(a1, a2);
+			System.Boolean ret = self.IsValid(a1, a2);
 			pushValue(l, true);
-			pushValue(l, o);
+			pushValue(l, ret);
 			return 2;
 		}
 		catch (Exception e) {
@@ -58,14 +58,14 @@ public class Lua_behaviac_Action : LuaObject {
 	static public int Execute(IntPtr l)
 	{
 		try {
-			behaviac.Action obj = (behaviac.Action)checkSelf(l);
+			behaviac.Action self = (behaviac.Action)checkSelf(l);
 			behaviac.Agent a1;
 			checkType<behaviac.Agent>(l, 2, out a1);
 			behaviac.EBTStatus a2;
 			checkEnum(l, 3, out a2);
-			behaviac.EBTStatus o = obj.Execute(a1, a2);
+			behaviac.EBTStatus ret = self.Execute(a1, a2);
 			pushValue(l, true);
-			pushEnum(l, (int)o);
+			pushEnum(l, (int)ret);
 			return 2;
 		}
 		catch (Exception e) {
