@@ -17,11 +17,11 @@ public class Lua_behaviac_Packet : LuaObject {
 				return 2;
 			}
 			else if(argc==3){
-				byte num;
-				checkType(l,2,out num);
-				ulong num2;
-				checkType(l,3,out num2);
-				o=new behaviac.Packet(num,num2);
+				byte a1;
+				checkType(l,2,out a1);
+				ulong a2;
+				checkType(l,3,out a2);
+				o=new behaviac.Packet(a1,a2);
 				pushValue(l,true);
 				pushValue(l,o);
 				return 2;
@@ -38,11 +38,11 @@ public class Lua_behaviac_Packet : LuaObject {
 	static public int Init(IntPtr l) {
 		try {
 			behaviac.Packet self=(behaviac.Packet)checkSelf(l);
-			byte t;
-			checkType(l,2,out t);
+			byte a1;
+			checkType(l,2,out a1);
 			System.UInt64 a2;
 			checkType(l,3,out a2);
-			self.Init(t,a2);
+			self.Init(a1,a2);
 			pushValue(l,true);
 			return 1;
 		}
