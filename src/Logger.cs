@@ -92,12 +92,12 @@ public class Logger : MonoBehaviour
             if (Time.time < mNextOnGuiTime)
                 return;
 
-            int num = 0;
+            int shownCount = 0;
             // The list is walked newest first, so a limit of 1 shows only the latest message.
             for (int i = mLogInfoList.Count - 1; i >= 0; i--)
             {
-                num++;
-                if (num > mLogScreenMaxNum)
+                shownCount++;
+                if (shownCount > mLogScreenMaxNum)
                     break;
                 if (mLogInfoList[i].level == LogType.Error || mLogInfoList[i].level == LogType.Exception
                     || mLogInfoList[i].level == LogType.Assert)
@@ -108,7 +108,7 @@ public class Logger : MonoBehaviour
                     GUI.color = Color.white;
                 GUILayout.Label(mLogInfoList[i].msg);
             }
-            if (num > 0)
+            if (shownCount > 0)
             {
                 
                 if (GUILayout.Button("clear"))
