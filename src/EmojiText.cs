@@ -283,12 +283,12 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
         {
             for (int i = 0; i < unStrippedVertCount; ++i)
             {
-                int i2 = i & 3;
-                mTempVerts[i2] = verts[i];
-                mTempVerts[i2].position *= pixelrate;
-                mTempVerts[i2].position.x += verticesOffset.x;
-                mTempVerts[i2].position.y += verticesOffset.y;
-                if (i2 == 3) {
+                int tempVertsIndex = i & 3;
+                mTempVerts[tempVertsIndex] = verts[i];
+                mTempVerts[tempVertsIndex].position *= pixelrate;
+                mTempVerts[tempVertsIndex].position.x += verticesOffset.x;
+                mTempVerts[tempVertsIndex].position.y += verticesOffset.y;
+                if (tempVertsIndex == 3) {
                     AddUIVertexQuadEx(mTempVerts);
                 }
             }
@@ -357,10 +357,10 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
 
                 // Glyph vertices are gathered one at a time and cached when the fourth of a quad
                 // arrives.
-                int i2 = i & 3;
-                mTempVerts[i2] = verts[i];
-                mTempVerts[i2].position *= pixelrate;
-                if (i2 == 3) {
+                int tempVertsIndex = i & 3;
+                mTempVerts[tempVertsIndex] = verts[i];
+                mTempVerts[tempVertsIndex].position *= pixelrate;
+                if (tempVertsIndex == 3) {
                     AddUIVertexQuadEx(mTempVerts);
                 }
 
@@ -505,12 +505,11 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
             uiVertex.color = info.col32;
             uiVertex.uv0.x = 2;
             mTempVerts[3] = uiVertex;
-            int widthIndex = 0;
             var aInfo = new UIVertexInfo();
             var uiVertexs = mTempVerts.Clone() as UIVertex[];
             aInfo.uiVertexs = uiVertexs;
 
-            mVertexsList.Insert(info.index + widthIndex, aInfo);
+            mVertexsList.Insert(info.index, aInfo);
 
             // The bound spans the segment width and rises fontSize from the underline. With startY
             // -10 and fontSize 20 it covers y -10 to 10.
