@@ -347,9 +347,8 @@ public class ImageText : Image
     /// <param name="toFill"></param>
     protected override void OnPopulateMesh(VertexHelper toFill)
     {
-        VertexHelper vh = toFill;
 		// Cleared first, so no atlas, no prefix or no text draws nothing.
-		vh.Clear();
+		toFill.Clear();
         if (atlasDesc == null || string.IsNullOrEmpty(prefix) || string.IsNullOrEmpty(text))
         {
             return;
@@ -388,25 +387,25 @@ public class ImageText : Image
 			
 			// The vertices go bottom-left, top-left, top-right, bottom-right, matching the
 			// triangle indices below.
-			vh.AddVert(mPosTemp, color32, mUVTemp);
+			toFill.AddVert(mPosTemp, color32, mUVTemp);
            
 			mPosTemp.y = posVector.w;
 			mUVTemp.y = uvVector.w;
            
-			vh.AddVert(mPosTemp, color32, mUVTemp);
+			toFill.AddVert(mPosTemp, color32, mUVTemp);
 
 			mPosTemp.x = posVector.z;
 			mUVTemp.x = uvVector.z;
            
-			vh.AddVert(mPosTemp, color32, mUVTemp);
+			toFill.AddVert(mPosTemp, color32, mUVTemp);
 
 			mPosTemp.y = posVector.y;
 			mUVTemp.y = uvVector.y;
            
-			vh.AddVert(mPosTemp, color32, mUVTemp);
+			toFill.AddVert(mPosTemp, color32, mUVTemp);
 
-            vh.AddTriangle(idx + 0, idx + 1, idx + 2);
-            vh.AddTriangle(idx + 2, idx + 3, idx + 0);
+            toFill.AddTriangle(idx + 0, idx + 1, idx + 2);
+            toFill.AddTriangle(idx + 2, idx + 3, idx + 0);
 
             
 			// There are four vertices per quad, so the next quad's indices start four higher.
