@@ -18,12 +18,12 @@ using UnityEngine.EventSystems;
 		public static SubmitEventTriggerListener Get(Transform t)
 		{
 			// Reuses an existing listener so repeated calls never stack several on one object.
-			SubmitEventTriggerListener id = t.gameObject.GetComponent<SubmitEventTriggerListener>();
-			if (id == null)
+			SubmitEventTriggerListener listener = t.gameObject.GetComponent<SubmitEventTriggerListener>();
+			if (listener == null)
 			{
-				id = t.gameObject.AddComponent<SubmitEventTriggerListener>();
+				listener = t.gameObject.AddComponent<SubmitEventTriggerListener>();
 			}
-			return id;
+			return listener;
 		}
         /// <summary>
         /// Raised by the EventSystem when a submit input reaches this selected object; does nothing
