@@ -82,14 +82,14 @@ public class UIPrefabDesc : ScriptableObject
 	[MonoPInvokeCallback(typeof(LuaCSFunction)), Preserve]
 	public static int GetDependBundleList(IntPtr l)
 	{
-		UIPrefabDesc uIPrefabDesc = (UIPrefabDesc)LuaObject.checkSelf(l);
-		List<string> dependBundleList = uIPrefabDesc.GetDependBundleList();
+		UIPrefabDesc self = (UIPrefabDesc)LuaObject.checkSelf(l);
+		List<string> dependBundleList = self.GetDependBundleList();
 		LuaObject.pushValue(l, true);
 		LuaDLL.lua_newtable(l);
 		for (int i = 0; i < dependBundleList.Count; i++)
 		{
 			// Lua arrays start at 1, so index i is stored under key i + 1.
-			LuaDLL.lua_pushinteger(l, (long)(i + 1));
+			LuaDLL.lua_pushinteger(l, i + 1);
 			LuaDLL.lua_pushstring(l, dependBundleList[i]);
 			LuaDLL.lua_settable(l, -3);
 		}
