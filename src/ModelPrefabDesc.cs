@@ -61,7 +61,7 @@ public class ModelPrefabDesc : ScriptableObject
             return null;
         }
 
-        GameObject asset = Object.Instantiate(mModelObj) as GameObject;
+        GameObject asset = Object.Instantiate(mModelObj);
         // Attention Here!!!
         // 用AnimatorOverrideController替换每个Animation State的动作片段
         Animator anim = asset.GetComponent<Animator>();
@@ -102,7 +102,7 @@ public class ModelPrefabDesc : ScriptableObject
     {
         if (mMaterial)
         {
-            return Object.Instantiate(mMaterial) as Material;
+            return Object.Instantiate(mMaterial);
         }
         return null;
     }

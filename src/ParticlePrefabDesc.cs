@@ -47,7 +47,7 @@ public class ParticlePrefabDesc : ScriptableObject
             return null;
         }
 
-        GameObject asset = Object.Instantiate(mPrefab) as GameObject;
+        GameObject asset = Object.Instantiate(mPrefab);
      
         return asset.transform;
     }
