@@ -613,16 +613,16 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
         {
             return;
         }
-        Vector2 localPositon2;
+        Vector2 localPosition;
         // Click bounds are in local space, so the screen point is converted with the press camera.
         // The first link hit wins.
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, eventData.position, eventData.pressEventCamera, out localPositon2);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, eventData.position, eventData.pressEventCamera, out localPosition);
         for (int i = 0; i < hrefClickAreaList.Count; i++)
         {
             var clikAreas = hrefClickAreaList[i];
             for (int j = 0; j < clikAreas.Count; j++)
             {
-                if (clikAreas[j].Contains(localPositon2))
+                if (clikAreas[j].Contains(localPosition))
                 {
                     mHrefClickUA.Invoke(i+1);
                     return;
