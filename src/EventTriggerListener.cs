@@ -33,9 +33,9 @@ public class EventTriggerListener : MonoBehaviour, IPointerDownHandler, IPointer
     /// </summary>
     static public EventTriggerListener Get(Transform t)
     {
-        EventTriggerListener _listener = t.gameObject.GetComponent<EventTriggerListener>();
-        if (_listener == null) _listener = t.gameObject.AddComponent<EventTriggerListener>();
-        return _listener;
+        EventTriggerListener listener = t.gameObject.GetComponent<EventTriggerListener>();
+        if (listener == null) listener = t.gameObject.AddComponent<EventTriggerListener>();
+        return listener;
     }
 
     public void SetTouchEnable(bool val)
