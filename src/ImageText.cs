@@ -377,7 +377,7 @@ public class ImageText : Image
 			
 			Vector4 uvVector = sp != null ? DataUtility.GetOuterUV(sp) : Vector4.zero;
             
-			var color32 = color;
+			Color32 color32 = color;
 			
 			mPosTemp.x = posVector.x;
 			mPosTemp.y = posVector.y;
