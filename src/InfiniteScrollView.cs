@@ -89,8 +89,8 @@ public class InfiniteScrollView : MonoBehaviour
             mContentTran.pivot = new Vector2(mContentTran.pivot.x, 1);
         }
 
-        UnityAction<Vector2> mUnityAction = new UnityAction<Vector2>(OnValueChanged);
-        mScrollRect.onValueChanged.AddListener(mUnityAction);
+        UnityAction<Vector2> valueChangedAction = new UnityAction<Vector2>(OnValueChanged);
+        mScrollRect.onValueChanged.AddListener(valueChangedAction);
     }
 
     /// <summary>
