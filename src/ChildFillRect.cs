@@ -27,8 +27,8 @@ public class ChildFillRect : MonoBehaviour
         int spacingY = 2;
         for (int i = 0; i < childCount; ++i)
         {
-            RectTransform rectTransform = this.rectTransform.GetChild(i) as RectTransform;
-            Vector2 childSize = rectTransform.sizeDelta;
+            RectTransform childRect = this.rectTransform.GetChild(i) as RectTransform;
+            Vector2 childSize = childRect.sizeDelta;
             // Each cell is a square with the child's diagonal as its side, so the child fits at
             // any rotation. For example, a 30x40 child gets a 50x50 cell.
             float diagonal = Mathf.Sqrt(childSize.x * childSize.x + childSize.y * childSize.y);
@@ -39,7 +39,7 @@ public class ChildFillRect : MonoBehaviour
                 // The anchored position is the cell centre, half a cell in from its corner.
                 position.x = columnX + cellSize.x / 2f;
                 position.y = rowY + cellSize.y / 2f;
-                rectTransform.anchoredPosition = position;
+                childRect.anchoredPosition = position;
                 rowY = rowY + spacingY + cellSize.y;
             }
             else
@@ -50,7 +50,7 @@ public class ChildFillRect : MonoBehaviour
                 columnWidth = 0.0f;
                 position.x = columnX + cellSize.x / 2f;
                 position.y = rowY + cellSize.y / 2f;
-                rectTransform.anchoredPosition = position;
+                childRect.anchoredPosition = position;
                 rowY = rowY + spacingY + cellSize.y;
             }
             if (columnWidth < cellSize.x)
