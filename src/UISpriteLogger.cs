@@ -7,8 +7,8 @@ using UnityEngine.UI;
 using SLua;
 
 /// <summary>
-/// Edit-mode component, at most one per object, holding serialized sprite records that are not read
-/// in the shown code.
+/// Edit-mode component, at most one per object, holding serialized sprite records that no other
+/// class reads.
 /// </summary>
 [DoNotToLua]
 [ExecuteInEditMode, DisallowMultipleComponent]
