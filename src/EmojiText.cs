@@ -590,17 +590,17 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
                 mStringBuilder.Replace(str, string.Format ("<color=#{0}>{1}</color>", betweenColor, strColor));
 
                 int addLength = "<color=#xxxxxx>".Length;
-                var undline = new UnderLine();
-                undline.length = strColor.Length;
+                var underLine = new UnderLine();
+                underLine.length = strColor.Length;
                 
                 byte r = Convert.ToByte(betweenColor.Substring(0, 2), 16);
                 byte g = Convert.ToByte(betweenColor.Substring(2, 2), 16);
                 byte b = Convert.ToByte(betweenColor.Substring(4, 2), 16);
 
-                undline.col32 = new Color32(r, g, b, 255);
+                underLine.col32 = new Color32(r, g, b, 255);
                 // Key is the index of the first underlined character, just after the 15-character
                 // color tag.
-                mUnderLineDic.Add(matches[i].Index + addLength, undline);
+                mUnderLineDic.Add(matches[i].Index + addLength, underLine);
 
                 addLength += "</color>".Length;
             }
@@ -619,10 +619,10 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
         RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, eventData.position, eventData.pressEventCamera, out localPosition);
         for (int i = 0; i < hrefClickAreaList.Count; i++)
         {
-            var clikAreas = hrefClickAreaList[i];
-            for (int j = 0; j < clikAreas.Count; j++)
+            var clickAreas = hrefClickAreaList[i];
+            for (int j = 0; j < clickAreas.Count; j++)
             {
-                if (clikAreas[j].Contains(localPosition))
+                if (clickAreas[j].Contains(localPosition))
                 {
                     mHrefClickUA.Invoke(i+1);
                     return;

@@ -15,7 +15,7 @@ namespace WelreNor
     {
         private bool mIsRequest = false;
         private bool mIsFinish = false;
-        private bool mSyncDicthID = false;
+        private bool mSyncDitchID = false;
 
         public GetServerInfoState()
         {
@@ -30,19 +30,19 @@ namespace WelreNor
             // same state.
             mIsRequest = false;
             mIsFinish = false;
-            mSyncDicthID = false;
+            mSyncDitchID = false;
         }
 
         public override void StateUpdate()
         {
             // Blocks until the SDK reports a DitchID, then copies it into client config, where the
             // request reads it.
-            if (!mSyncDicthID)
+            if (!mSyncDitchID)
             {
 
                 if (Singleton<SdkHelper>.Instance.GetDitchID() != null)
                 {
-                    mSyncDicthID = true;
+                    mSyncDitchID = true;
                     GameConfig.SetClientConfig(GameConstant.DitchIDKey, Singleton<SdkHelper>.Instance.GetDitchID());
                 }
                 return;
