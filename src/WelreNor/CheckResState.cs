@@ -74,7 +74,7 @@ namespace WelreNor
             string url = GameConfig.GetServerConfig("admin_url") + GameConfig.GetServerConfig("pos_url");
             Dictionary<string, string> cmd = new Dictionary<string, string>()
             {
-                {"channel", GameConfig.GetClientConfig("DitchID", string.Empty)},
+                {"channel", GameConfig.GetClientConfig(GameConstant.DitchIDKey, string.Empty)},
                 {"dev", GameTool.GetDeviceID()},
                 {"pos", "1"},
                 {"time", GameTool.GetTimeStamp().ToString()}

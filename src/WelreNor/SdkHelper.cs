@@ -44,7 +44,7 @@ namespace WelreNor
             mSdkTag = GameTool.CallAndroidFunc<string>("GetSDKTag", null);
             if (mSdkTag.StartsWith("linyou") == false)
             {
-                mDitchID = GameConfig.GetClientConfig("DitchID", string.Empty);
+                mDitchID = GameConfig.GetClientConfig(GameConstant.DitchIDKey, string.Empty);
             }
         }
 
