@@ -73,7 +73,7 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
     private static readonly string SpriteAssetName = "atlas";
     private static readonly string MaterialBundlePath = "default";
     private static readonly string MaterialAssetName = "mat_ui_emoji";
-    private static readonly string BundleSuffx = ".ab";
+    private static readonly string BundleSuffix = ".ab";
 
     private static Material mMaterial;
     private Dictionary<int, EmojiInfo> mEmojiDic = new Dictionary<int, EmojiInfo>();
@@ -189,8 +189,8 @@ public class EmojiText : Text, IPointerClickHandler, IPointerDownHandler, IPoint
         base.Awake();
         if (atalsDesc == null) {
             WelreNor.AssetManager assetmanager = AssetManager.GetInstance();
-            atalsDesc = assetmanager.GetAssetObjWithType<UIAtlasDesc>(DescBundlePath + BundleSuffx, DescAssetName);
-            mMaterial = assetmanager.GetAssetObjWithType<Material>(MaterialBundlePath + BundleSuffx, MaterialAssetName);
+            atalsDesc = assetmanager.GetAssetObjWithType<UIAtlasDesc>(DescBundlePath + BundleSuffix, DescAssetName);
+            mMaterial = assetmanager.GetAssetObjWithType<Material>(MaterialBundlePath + BundleSuffix, MaterialAssetName);
 
             Texture t = atalsDesc.GetMainTexture();
             mMaterial.SetTexture("_ImageTex", t);

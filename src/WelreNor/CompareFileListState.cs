@@ -57,7 +57,7 @@ namespace WelreNor
                                 {
                                     // Bytes to megabytes: 52428800 bytes shows as 50.00M.
                                     content = string.Format(GameConstant.ShenHeLoadingWords[9], downloadLen / 1024.0f / 1024.0f);
-                                    Singleton<InitModule>.Instance.GInitLoadingView.ShowDonwloadTips(content, delegate ()
+                                    Singleton<InitModule>.Instance.GInitLoadingView.ShowDownloadTips(content, delegate ()
                                     {
                                         Singleton<GameStateMachine>.Instance.ChangeState(GameStateID.UpdateRes);
                                     },
@@ -76,7 +76,7 @@ namespace WelreNor
                             else if (Application.internetReachability != NetworkReachability.ReachableViaLocalAreaNetwork)
                             {
                                 string content = string.Format(GameConstant.LoadingWords[9], downloadLen / 1024.0f / 1024.0f);
-                                Singleton<InitModule>.Instance.GInitLoadingView.ShowDonwloadTips(content, delegate ()
+                                Singleton<InitModule>.Instance.GInitLoadingView.ShowDownloadTips(content, delegate ()
                                 {
                                     Singleton<GameStateMachine>.Instance.ChangeState(GameStateID.UpdateRes);
                                 },

@@ -162,7 +162,7 @@ namespace WelreNor
         /// <summary>
         /// 显示是否下载提示框
         /// </summary>
-        public void ShowDonwloadTips(string txt, DownloadTipsCallBack okCallback, DownloadTipsCallBack cancelCallback)
+        public void ShowDownloadTips(string txt, DownloadTipsCallBack okCallback, DownloadTipsCallBack cancelCallback)
         {
             GetUIObj("tips").SetVisible(true);
             GetUIObj("download_txt").SetText(txt);
